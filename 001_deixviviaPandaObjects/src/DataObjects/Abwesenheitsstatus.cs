@@ -1,0 +1,24 @@
+using CsvHelper.Configuration.Attributes;
+using System;
+
+namespace de.ixvivia.Panda.Objects.DataObjects
+{
+    /// <summary>
+    /// Name maps to a column headed "Name" since it has no Name attribute.
+    /// </summary>
+    public class Abwesenheitsstatus
+    {
+        [Name("ID")]
+        public System.Nullable<int> Id { get; set; }
+        [Name("LOID")]
+        public System.Nullable<Guid> Loid { get; set; }
+        [Name("Erstellt am")]
+        public System.Nullable<DateTime> CreatedOn { get; set; }
+        [Name("Aktualisiert am")]
+        public System.Nullable<DateTime> UpdatedOn { get; set; }
+        [Name("Sortierschlüssel")]
+        public System.Nullable<int> SortKey { get; set; }
+
+        public string Name { get; set; }
+    }
+}

@@ -1,0 +1,26 @@
+using CsvHelper.Configuration.Attributes;
+using System;
+
+namespace de.ixvivia.Panda.Objects.DataObjects
+{
+    /// <summary>
+    /// One row per Aktivität and Tätigkeit pair, so duplicates are possible unless prevented
+    /// elsewhere.
+    /// </summary>
+    public class AktivitätTätigkeit
+    {
+        [Name("ID")]
+        public System.Nullable<int> Id { get; set; }
+        [Name("LOID")]
+        public System.Nullable<Guid> Loid { get; set; }
+        [Name("Erstellt am")]
+        public System.Nullable<DateTime> CreatedOn { get; set; }
+        [Name("Aktualisiert am")]
+        public System.Nullable<DateTime> UpdatedOn { get; set; }
+        [Name("Sortierschlüssel")]
+        public System.Nullable<int> SortKey { get; set; }
+
+        public Nullable<Guid> Aktivität { get; set; }
+        public Nullable<Guid> Tätigkeit { get; set; }
+    }
+}

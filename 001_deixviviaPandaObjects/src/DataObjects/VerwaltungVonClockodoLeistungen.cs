@@ -1,0 +1,33 @@
+using CsvHelper.Configuration.Attributes;
+
+namespace de.ixvivia.Panda.Objects.DataObjects;
+
+/// <summary>
+/// Holds the synced Clockodo service list; the list itself exports under the header
+/// Clockodo-Leistungen.
+/// </summary>
+public class VerwaltungVonClockodoLeistungen
+{
+  [Name("ID")]
+  public int? Id { get; set; }
+
+  [Name("LOID")]
+  public Guid? Loid { get; set; }
+
+  [Name("Erstellt am")]
+  public DateTime? CreatedOn { get; set; }
+
+  [Name("Aktualisiert am")]
+  public DateTime? UpdatedOn { get; set; }
+
+  [Name("Sortierschlüssel")]
+  public int? SortKey { get; set; }
+
+  [Name("Besitzer")]
+  public Guid? Owner { get; set; }
+
+
+
+  [Name("Clockodo-Leistungen")]
+  public IList<Guid> ClockodoLeistungen { get; set; }
+}

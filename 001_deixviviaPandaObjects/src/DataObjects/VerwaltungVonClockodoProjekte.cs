@@ -1,0 +1,32 @@
+using CsvHelper.Configuration.Attributes;
+
+namespace de.ixvivia.Panda.Objects.DataObjects;
+
+/// <summary>
+/// Holds the synced Clockodo project list; the list exports under the header Clockodo-Projekte.
+/// </summary>
+public class VerwaltungVonClockodoProjekte
+{
+  [Name("ID")]
+  public int? Id { get; set; }
+
+  [Name("LOID")]
+  public Guid? Loid { get; set; }
+
+  [Name("Erstellt am")]
+  public DateTime? CreatedOn { get; set; }
+
+  [Name("Aktualisiert am")]
+  public DateTime? UpdatedOn { get; set; }
+
+  [Name("Sortierschlüssel")]
+  public int? SortKey { get; set; }
+
+  [Name("Besitzer")]
+  public Guid? Owner { get; set; }
+
+
+
+  [Name("Clockodo-Projekte")]
+  public IList<Guid> ClockodoProjekte { get; set; }
+}

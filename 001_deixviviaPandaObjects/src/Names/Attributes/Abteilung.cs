@@ -1,0 +1,58 @@
+// auto generated at 09.01.2026 16:30:44
+
+namespace de.ixvivia.Panda.Objects.Names.Attributes;
+
+/// <summary>
+/// Field names of a department record. Id, Loid, CreatedOn, UpdatedOn and SortKey recur with the
+/// same values in every attribute class here. Loid is shown under the different display name
+/// "LOID". Name is the primary attribute.
+/// </summary>
+public static class Abteilung
+{
+    #region Common
+
+    /// <summary>
+    /// "Id"
+    /// </summary>
+    public static string Id => "Id";
+    #endregion
+
+    #region General
+
+    /// <summary>
+    /// "Loid", displayed name is "LOID"
+    /// </summary>
+    public static string Loid => "Loid";
+
+    /// <summary>
+    /// "CreatedOn"
+    /// </summary>
+    public static string CreatedOn => "CreatedOn";
+
+    /// <summary>
+    /// "UpdatedOn"
+    /// </summary>
+    public static string UpdatedOn => "UpdatedOn";
+
+    /// <summary>
+    /// "SortKey"
+    /// </summary>
+    public static string SortKey => "SortKey";
+    #endregion
+
+    #region Primary attribute
+
+    /// <summary>
+    /// "Name"
+    /// </summary>
+    public static string Name => "Name";
+    #endregion
+
+    #region Relationships
+
+    /// <summary>
+    /// "Abteilungsleiter"
+    /// </summary>
+    public static string Abteilungsleiter => "Abteilungsleiter";
+    #endregion
+}

@@ -1,0 +1,58 @@
+// auto generated at 09.01.2026 16:30:44
+
+namespace de.ixvivia.Panda.Objects.Names.Attributes;
+
+/// <summary>
+/// Field names of an absence history entry. It links an absence, a user and a status.
+/// </summary>
+public static class Abwesenheitshistorieneintrag
+{
+    #region Common
+
+    /// <summary>
+    /// "Id"
+    /// </summary>
+    public static string Id => "Id";
+    #endregion
+
+    #region General
+
+    /// <summary>
+    /// "Loid", displayed name is "LOID"
+    /// </summary>
+    public static string Loid => "Loid";
+
+    /// <summary>
+    /// "CreatedOn"
+    /// </summary>
+    public static string CreatedOn => "CreatedOn";
+
+    /// <summary>
+    /// "UpdatedOn"
+    /// </summary>
+    public static string UpdatedOn => "UpdatedOn";
+
+    /// <summary>
+    /// "SortKey"
+    /// </summary>
+    public static string SortKey => "SortKey";
+    #endregion
+
+    #region Relationships
+
+    /// <summary>
+    /// "Abwesenheit"
+    /// </summary>
+    public static string Abwesenheit => "Abwesenheit";
+
+    /// <summary>
+    /// "Benutzer"
+    /// </summary>
+    public static string Benutzer => "Benutzer";
+
+    /// <summary>
+    /// "Status"
+    /// </summary>
+    public static string Status => "Status";
+    #endregion
+}

@@ -1,0 +1,61 @@
+// auto generated at 09.01.2026 16:30:44
+
+namespace de.ixvivia.Panda.Objects.Names.Attributes;
+
+/// <summary>
+/// Field names of an imported customer. Both ClockodoId and Name are listed as primary attributes.
+/// </summary>
+public static class ClockodoKunde
+{
+    #region Common
+
+    /// <summary>
+    /// "Id"
+    /// </summary>
+    public static string Id => "Id";
+    #endregion
+
+    #region General
+
+    /// <summary>
+    /// "Loid", displayed name is "LOID"
+    /// </summary>
+    public static string Loid => "Loid";
+
+    /// <summary>
+    /// "CreatedOn"
+    /// </summary>
+    public static string CreatedOn => "CreatedOn";
+
+    /// <summary>
+    /// "UpdatedOn"
+    /// </summary>
+    public static string UpdatedOn => "UpdatedOn";
+
+    /// <summary>
+    /// "SortKey"
+    /// </summary>
+    public static string SortKey => "SortKey";
+    #endregion
+
+    #region Primary attribute
+
+    /// <summary>
+    /// "ClockodoId"
+    /// </summary>
+    public static string ClockodoId => "ClockodoId";
+
+    /// <summary>
+    /// "Name"
+    /// </summary>
+    public static string Name => "Name";
+    #endregion
+
+    #region Relationships
+
+    /// <summary>
+    /// "Organisation"
+    /// </summary>
+    public static string Organisation => "Organisation";
+    #endregion
+}

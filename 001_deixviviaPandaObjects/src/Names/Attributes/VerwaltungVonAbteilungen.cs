@@ -1,0 +1,66 @@
+namespace de.ixvivia.Panda.Objects.Names.Attributes
+{
+  /// <summary>
+  /// Holds the field names of the Abteilungen management screen. Owner and the list name follow the
+  /// same pattern as the other screen classes.
+  /// </summary>
+  public static class VerwaltungVonAbteilungen
+  {
+    // Attributes
+    public static string Id
+    {
+      get
+      {
+        return nameof(Id);
+      }
+    }
+
+    public static string Loid
+    {
+      get
+      {
+        return nameof(Loid);
+      }
+    }
+
+    public static string CreatedOn
+    {
+      get
+      {
+        return nameof(CreatedOn);
+      }
+    }
+
+    public static string UpdatedOn
+    {
+      get
+      {
+        return nameof(UpdatedOn);
+      }
+    }
+
+    public static string SortKey
+    {
+      get
+      {
+        return nameof(SortKey);
+      }
+    }
+
+    public static string Owner
+    {
+      get
+      {
+        return nameof(Owner);
+      }
+    }
+
+    public static string Abteilungen
+    {
+      get
+      {
+        return nameof(Abteilungen);
+      }
+    }
+  }
+}

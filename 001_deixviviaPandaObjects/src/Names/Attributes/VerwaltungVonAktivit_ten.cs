@@ -1,0 +1,125 @@
+namespace de.ixvivia.Panda.Objects.Names.Attributes
+{
+  /// <summary>
+  /// Holds the filter and list field names of the Aktivitäten screen. Fakturierbar and
+  /// NichtFakturierbar are two separate names, not one value and its negation.
+  /// </summary>
+  public static class VerwaltungVonAktivitäten
+  {
+    // Attributes
+    public static string Id
+    {
+      get
+      {
+        return nameof(Id);
+      }
+    }
+
+    public static string Loid
+    {
+      get
+      {
+        return nameof(Loid);
+      }
+    }
+
+    public static string CreatedOn
+    {
+      get
+      {
+        return nameof(CreatedOn);
+      }
+    }
+
+    public static string UpdatedOn
+    {
+      get
+      {
+        return nameof(UpdatedOn);
+      }
+    }
+
+    public static string SortKey
+    {
+      get
+      {
+        return nameof(SortKey);
+      }
+    }
+
+    public static string Owner
+    {
+      get
+      {
+        return nameof(Owner);
+      }
+    }
+
+    public static string Suchbegriff
+    {
+      get
+      {
+        return nameof(Suchbegriff);
+      }
+    }
+
+    public static string Organisation
+    {
+      get
+      {
+        return nameof(Organisation);
+      }
+    }
+
+    public static string Fakturierbar
+    {
+      get
+      {
+        return nameof(Fakturierbar);
+      }
+    }
+
+    public static string NichtFakturierbar
+    {
+      get
+      {
+        return nameof(NichtFakturierbar);
+      }
+    }
+
+    public static string AuchInaktive
+    {
+      get
+      {
+        return nameof(AuchInaktive);
+      }
+    }
+
+    /// <summary>
+    /// Returns "AuchAbgeschlossenen" exactly as spelled, ending in -en.
+    /// </summary>
+    public static string AuchAbgeschlossenen
+    {
+      get
+      {
+        return nameof(AuchAbgeschlossenen);
+      }
+    }
+
+    public static string Anzeige
+    {
+      get
+      {
+        return nameof(Anzeige);
+      }
+    }
+
+    public static string Aktivitäten
+    {
+      get
+      {
+        return nameof(Aktivitäten);
+      }
+    }
+  }
+}

@@ -1,0 +1,65 @@
+namespace de.ixvivia.Panda.Objects.Names.Attributes
+{
+  /// <summary>
+  /// Holds the field names of the Stoppuhren screen.
+  /// </summary>
+  public static class VerwaltungVonStoppuhren
+  {
+    // Attributes
+    public static string Id
+    {
+      get
+      {
+        return nameof(Id);
+      }
+    }
+
+    public static string Loid
+    {
+      get
+      {
+        return nameof(Loid);
+      }
+    }
+
+    public static string CreatedOn
+    {
+      get
+      {
+        return nameof(CreatedOn);
+      }
+    }
+
+    public static string UpdatedOn
+    {
+      get
+      {
+        return nameof(UpdatedOn);
+      }
+    }
+
+    public static string SortKey
+    {
+      get
+      {
+        return nameof(SortKey);
+      }
+    }
+
+    public static string Owner
+    {
+      get
+      {
+        return nameof(Owner);
+      }
+    }
+
+    public static string Stoppuhren
+    {
+      get
+      {
+        return nameof(Stoppuhren);
+      }
+    }
+  }
+}

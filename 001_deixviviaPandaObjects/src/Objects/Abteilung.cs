@@ -1,0 +1,8 @@
+namespace de.ixvivia.Panda.Objects.Objects;
+
+/// <inheritdoc cref="AbteilungBase" />
+ public class Abteilung : AbteilungBase, IAbteilung
+{
+    /// <inheritdoc />
+    public Abteilung() { }
+    }

@@ -1,0 +1,18 @@
+namespace de.ixvivia.Panda.Objects.Objects {
+    using de.ixvivia.Charis.Objects.Objects;
+    using de.ixvivia.Charis.Objects.Interfaces;
+    using de.ixvivia.Charis.Interfaces;
+    using de.ixvivia.Charis.Tools;
+    using de.ixvivia.Charis.Conf;
+    using de.ixvivia.Charis.Conf.Interfaces;
+    using de.ixvivia.Charis.Objects.Abstract;
+    using de.ixvivia.Panda.Objects.Objects.Base;
+    using de.ixvivia.Panda.Objects.Interfaces;
+    /// <summary>
+    /// Eine DataMigrationTask.
+    /// </summary>
+    public class DataMigrationTask
+       : DataMigrationTaskBase, IDataMigrationTask {
+       
+    }
+}

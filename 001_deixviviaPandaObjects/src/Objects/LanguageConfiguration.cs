@@ -1,0 +1,9 @@
+namespace de.ixvivia.Panda.Objects.Objects
+{
+    /// <summary>
+    /// LanguageConfiguration verwaltet die Optionen eines Sprachpakets.
+    /// </summary>
+    public class LanguageConfiguration : LanguageConfigurationBase, ILanguageConfiguration
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace de.ixvivia.Panda.Objects.Objects
+{
+    /// <summary>
+    /// LanguageReference verwaltet die referenzierte Sprachpakete.
+    /// </summary>
+    public class LanguageReference : LanguageReferenceBase, ILanguageReference
+    {
+    }
+}

@@ -1,0 +1,23 @@
+using System.Collections.Generic;
+
+namespace de.ixvivia.Panda.Objects.Objects
+{
+    /// <summary>
+    /// Reference to an employee; the choice list includes departed staff.
+    /// </summary>
+    public class Mitarbeiterverweis
+        : MitarbeiterverweisBase
+        , IMitarbeiterverweis
+    {
+        #region overrides
+
+        public override IList<Mitarbeiter> GetMöglicheMitarbeiter()
+        {
+            // auchAusgetreteneMitarbeiter is true so existing references to departed staff stay
+            // selectable.
+            return Mitarbeiter.AllObjects(anzeige: null, Abteilung: null, aktivAm: null, nichtAktivAm: null, auchAusgetreteneMitarbeiter: true);
+        }
+
+        #endregion
+    }
+}
