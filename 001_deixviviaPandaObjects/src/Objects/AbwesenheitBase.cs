@@ -17,6 +17,7 @@ using de.ixvivia.Charis.Tools;
 using de.ixvivia.Charis.Tools.Serialization;
 using de.ixvivia.Panda.Objects.DataObjects;
 using Object = de.ixvivia.Charis.Objects.Abstract.Object;
+using File = de.ixvivia.Charis.Objects.Objects.File;
 
 namespace de.ixvivia.Panda.Objects.Objects;
 

@@ -25,7 +25,6 @@ using de.ixvivia.Charis.Objects.Values;
 using de.ixvivia.Charis.Tools;
 
 using de.ixvivia.Panda.Objects;
-using de.ixvivia.Panda.Objects.BaseSet;
 using de.ixvivia.Panda.Objects.DataObjects;
 using de.ixvivia.Panda.Objects.Objects;
 

@@ -624,7 +624,7 @@ order by
         #region Select-Statement
 
         // $if Select-Statement => 1
-        public static string BuildSelectStatementUsingLike(String columnName, Object value)
+        public static string BuildSelectStatementUsingLike(String columnName, object value)
         {
             // A value that is not a String becomes null through the as cast.
             return Object.BuildSelectStatement(typeof(Abwesenheitshistorieneintrag), new LikeCondition(columnName, value as String));

@@ -19,7 +19,6 @@ using de.ixvivia.Charis.Objects.Exceptions;
 using de.ixvivia.Charis.Objects.SqlHelper;
 using de.ixvivia.Charis.Objects.ValueDeclarations;
 using de.ixvivia.Charis.Tools.Extensions;
-using de.ixvivia.Panda.Objects.Modules.Multilingualism.Business;
 using Object = de.ixvivia.Charis.Objects.Abstract.Object;
 using Ustid = System.String;
 using Tin = System.Int32;

@@ -17,14 +17,8 @@ using de.ixvivia.Charis.Objects.Values;
 using de.ixvivia.Charis.Tools;
 using Object = de.ixvivia.Charis.Objects.Abstract.Object;
 
-using de.ixvivia.Panda.Objects.Tools;
-using de.ixvivia.Panda.Objects.Attributes;
-using de.ixvivia.Panda.Objects.Special.Zeit;
-using de.ixvivia.Panda.Objects.Special.StandardZeitraum;
 using de.ixvivia.Panda.Objects.Objects;
 using de.ixvivia.Panda.Objects.DataObjects;
-using de.ixvivia.Panda.Objects.AsyncDataObjects;
-using de.ixvivia.Panda.Objects.Special.P360;
 
 namespace de.ixvivia.Panda.Objects.Objects
 {

@@ -6,8 +6,6 @@ namespace de.ixvivia.Panda.Objects.Objects {
     using de.ixvivia.Charis.Conf;
     using de.ixvivia.Charis.Conf.Interfaces;
     using de.ixvivia.Charis.Objects.Abstract;
-    using de.ixvivia.Panda.Objects.Objects.Base;
-    using de.ixvivia.Panda.Objects.Interfaces;
     /// <summary>
     /// Eine DataMigrationTask.
     /// </summary>

@@ -18,8 +18,6 @@ namespace de.ixvivia.Panda.Objects.Objects
 	using Charis.Objects.ObjectCollection;
 	using Charis.Objects.SqlHelper;
 	using Charis.Tools.CsvHelper;
-	using DataTransferObjects;
-	using GeneratedExtensions;
 	using DataObjects;
 	
 	/// <summary>

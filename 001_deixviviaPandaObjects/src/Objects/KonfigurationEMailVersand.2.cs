@@ -3,7 +3,7 @@ namespace de.ixvivia.Panda.Objects.Objects
     /// <summary>
     /// KonfigurationEMailVersand verwaltet die Konfiguration für den E-Mail-Versand durch PANDA 2015.
     /// </summary>
-    public class KonfigurationEMailVersand : KonfigurationEMailVersandBase, IKonfigurationEMailVersand
+    public partial class KonfigurationEMailVersand : KonfigurationEMailVersandBase, IKonfigurationEMailVersand
     {
     }
 }

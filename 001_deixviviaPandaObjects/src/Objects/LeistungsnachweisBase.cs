@@ -11,6 +11,7 @@ using de.ixvivia.Charis.Objects.Objects;
 using de.ixvivia.Charis.Objects.SqlHelper;
 using de.ixvivia.Charis.Tools;
 using Object = de.ixvivia.Charis.Objects.Abstract.Object;
+using File = de.ixvivia.Charis.Objects.Objects.File;
 
 namespace de.ixvivia.Panda.Objects.Objects
 {

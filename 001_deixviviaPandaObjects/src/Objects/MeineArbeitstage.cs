@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using de.ixvivia.Panda.Objects.Classes;
 using de.ixvivia.Panda.Objects.Names;
 using de.ixvivia.Charis.Tools;
 using de.ixvivia.Charis.Interfaces;

@@ -1,4 +1,3 @@
-using de.ixvivia.Panda.Objects.Classes;
 using de.ixvivia.Panda.Objects.Names;
 
 namespace de.ixvivia.Panda.Objects.Objects

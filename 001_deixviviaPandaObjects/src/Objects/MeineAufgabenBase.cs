@@ -12,6 +12,7 @@ using System.Data.Common;
 using System;
 using System.Linq;
 using System.Reflection;
+using Object = de.ixvivia.Charis.Objects.Abstract.Object;
 
 #nullable enable
 

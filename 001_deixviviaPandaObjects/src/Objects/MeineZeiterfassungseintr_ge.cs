@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using de.ixvivia.Panda.Objects.Classes;
 using de.ixvivia.Panda.Objects.Names;
 using de.ixvivia.Charis.Tools;
 using de.ixvivia.Charis.Interfaces;

@@ -15,7 +15,6 @@ using de.ixvivia.Charis.Conf;
 using de.ixvivia.Charis.Objects.Values;
 
 
-using de.ixvivia.Panda.Objects.Objects.Consts;
 
 using Object = de.ixvivia.Charis.Objects.Abstract.Object;
 

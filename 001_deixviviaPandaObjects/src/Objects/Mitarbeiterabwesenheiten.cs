@@ -27,10 +27,10 @@ namespace de.ixvivia.Panda.Objects.Objects
         public override IList<Abwesenheit> GetAbwesenheiten()
         {
             return Abwesenheit.AllObjects(
-                AbwesenheitsanlageVonMitarbeiter: null, Suchbegriff: null, 
+                disziplinarvorgesetzter: null, suchbegriff: null, 
                 Mitarbeiter, 
                 Typ, Art, Status, Von, Bis, 
-                AuchFremd: null, AuchAusgetretene: null);
+                auchFremd: null, auchAusgetretene: null);
         }
 
         public override decimal? GetSummeEffektiveSollstunden()

@@ -13,9 +13,9 @@ namespace de.ixvivia.Panda.Objects.Objects
 
         public override IList<Mitarbeiter> GetMöglicheMitarbeiter()
         {
-            // auchAusgetreteneMitarbeiter is true so existing references to departed staff stay
+            // auchAusgetretene is true so existing references to departed staff stay
             // selectable.
-            return Mitarbeiter.AllObjects(anzeige: null, Abteilung: null, aktivAm: null, nichtAktivAm: null, auchAusgetreteneMitarbeiter: true);
+            return Mitarbeiter.AllObjects(suchbegriff: null, abteilung: null, von: null, bis: null, auchFremd: true, auchAusgetretene: true);
         }
 
         #endregion

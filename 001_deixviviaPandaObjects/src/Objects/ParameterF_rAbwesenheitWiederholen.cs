@@ -7,18 +7,15 @@ using de.ixvivia.Charis.Objects.Values;
 using System.Diagnostics.CodeAnalysis;
 using System.Xml;
 using System.Data.SqlTypes;
-using static de.ixvivia.Panda.Objects.SQLParts.Conditions;
 using System.Reflection;
 using System.Collections.Immutable;
 using de.ixvivia.Charis.Tools;
-using de.ixvivia.Panda.Objects.Objects.ChangeAction;
 using System.Globalization;
 using System.Runtime.CompilerServices;
 using de.ixvivia.Charis.Conf;
 using de.ixvivia.Charis.Conf.Tracing;
 using de.ixvivia.Charis.Interfaces;
 using System.Collections;
-using de.ixvivia.Panda.Objects.SQLParts;
 using static de.ixvivia.Charis.Objects.ValueTransferExtension;
 
 public abstract class ParameterFürAbwesenheitWiederholenBase 

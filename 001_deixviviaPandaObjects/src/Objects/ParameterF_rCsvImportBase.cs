@@ -304,9 +304,9 @@ public abstract class ParameterFürCsvImportBase : Charis.Objects.Abstract.Objec
     /// Returns a data object representing this object.
     /// Convenient way to write data into JSON, XML, ODBC, ...
     /// </summary>
-    public ParameterFürCsvImport ToDataObject()
+    public DataObjects.ParameterFürCsvImport ToDataObject()
     {
-        return new ParameterFürCsvImport()
+        return new DataObjects.ParameterFürCsvImport()
         {
                 Id = this.Id,
                 Loid = this.Loid,
@@ -320,7 +320,7 @@ public abstract class ParameterFürCsvImportBase : Charis.Objects.Abstract.Objec
     /// <summary>
     /// Fill in non-composition data from the give data object, Id will not be filled in!
     /// </summary>
-    public void UpdateFromDataObject(ParameterFürCsvImport from)
+    public void UpdateFromDataObject(DataObjects.ParameterFürCsvImport from)
     {
         // Id and SortKey are not copied, so the record keeps its own database identity and
         // ordering. Call this on an object that already has its Id.

@@ -17,6 +17,7 @@ namespace de.ixvivia.Panda.Objects.Objects {
     using System.Linq;
     using System.Reflection;
     using System.Xml;
+    using Object = de.ixvivia.Charis.Objects.Abstract.Object;
 
     
     public abstract class VerwaltungVonAbteilungenBase: Object {

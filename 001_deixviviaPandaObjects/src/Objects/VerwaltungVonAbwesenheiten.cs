@@ -52,7 +52,7 @@ namespace de.ixvivia.Panda.Objects.Objects
         public override IList<Abwesenheit> GetAbwesenheiten()
         {
             return Abwesenheit.AllObjects(
-                AbwesenheitsanlageVonMitarbeiter: null, Suchbegriff, 
+                disziplinarvorgesetzter: null, Suchbegriff, 
                 Mitarbeiter, 
                 Typ, Art, Status, Von, Bis, 
                 AuchFremd, AuchAusgetretene);

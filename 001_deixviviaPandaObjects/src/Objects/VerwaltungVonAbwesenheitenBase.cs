@@ -14,6 +14,7 @@ namespace de.ixvivia.Panda.Objects.Objects
     using de.ixvivia.Charis.Tools;
     using de.ixvivia.Charis.Objects.SqlHelper;
     using de.ixvivia.Charis.Conf.Tracing;
+    using Object = de.ixvivia.Charis.Objects.Abstract.Object;
 
 
 
@@ -512,12 +513,10 @@ namespace de.ixvivia.Panda.Objects.Objects
             	// This runs in the finally block, so the duration is also logged when loading
             	// throws. If GetCurrentMethod yields null, logging is skipped.
             	var currentMethod = System.Reflection.MethodBase.GetCurrentMethod();
-            	if (currentMethod == null)
+            	if (currentMethod != null)
             	{
-            		return;
+            		Log.LogDuration(currentMethod, timestamp, this.ToString());
             	}
-            		
-            	Log.LogDuration(currentMethod, timestamp, this.ToString());
             }
         }
 

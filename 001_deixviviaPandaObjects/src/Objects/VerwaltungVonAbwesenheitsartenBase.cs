@@ -16,7 +16,6 @@ namespace de.ixvivia.Panda.Objects.Objects
   using de.ixvivia.Charis.Objects.Values;
   using de.ixvivia.Charis.Tools;
   using de.ixvivia.Panda.Objects.DataObjects;
-  using de.ixvivia.Panda.Objects.Values.Calculated;
 
   using Object = de.ixvivia.Charis.Objects.Abstract.Object;
 

@@ -14,6 +14,7 @@ using de.ixvivia.Charis.Objects.SqlHelper;
 using de.ixvivia.Charis.Objects.Values;
 using de.ixvivia.Charis.Interfaces;
 using de.ixvivia.Panda.Objects.DataObjects;
+using Object = de.ixvivia.Charis.Objects.Abstract.Object;
 
 namespace de.ixvivia.Panda.Objects.Objects
 {
@@ -742,9 +743,9 @@ namespace de.ixvivia.Panda.Objects.Objects
         #endregion
 
         #region Data transfer
-        public VerwaltungVonArbeitstage ToDataObject()
+        public DataObjects.VerwaltungVonArbeitstage ToDataObject()
         {
-            var result = new VerwaltungVonArbeitstage();
+            var result = new DataObjects.VerwaltungVonArbeitstage();
 
             result.Id = this.Id;
             result.Loid = this.Loid;
@@ -772,7 +773,7 @@ namespace de.ixvivia.Panda.Objects.Objects
         /// Id and SortKey are not taken over, and the computed values and lists are ignored.
         /// ObjectByLoid resolves Owner, so a Loid that is not found gives no owner.
         /// </summary>
-        public void UpdateFromDataObject(VerwaltungVonArbeitstage from)
+        public void UpdateFromDataObject(DataObjects.VerwaltungVonArbeitstage from)
         {
             this.Loid = from.Loid;
             this.CreatedOn = from.CreatedOn;

@@ -266,7 +266,7 @@ namespace de.ixvivia.Panda.Objects.Objects
             this.berechtigungen = null;
         }
 
-        protected override void UpdateObjectFromPersistentValues (IDictionary<String, Object> value)
+        protected override void UpdateObjectFromPersistentValues (IDictionary<String, object> value)
         {
             base.UpdateObjectFromPersistentValues (value);
             if (value.ContainsKey("Owner"))

@@ -745,7 +745,7 @@ order by
         /// <param name="columnName">Der Name der Spalte</param>
         /// <param name="value">Der Wert von columnName</param>
         /// <return>SQL-String</return>
-        public static string BuildSelectStatementUsingLike(string columnName, Object value)
+        public static string BuildSelectStatementUsingLike(string columnName, object value)
         {
             // A value that is not a string becomes null in the LIKE condition.
             return BuildSelectStatement(typeof(VerwaltungVonClockodoLeistungen), new LikeCondition(columnName, value as string), false);

@@ -462,9 +462,9 @@ namespace de.ixvivia.Panda.Objects.Objects
         /// <summary>
         /// Konvertiert dieses Objekt zu einem Data-Objekt.
         /// </summary>
-        public VerwaltungVonClockodoMitarbeiter ToDataObject()
+        public DataObjects.VerwaltungVonClockodoMitarbeiter ToDataObject()
         {
-            var result = new VerwaltungVonClockodoMitarbeiter()
+            var result = new DataObjects.VerwaltungVonClockodoMitarbeiter()
                 {
                     Id = Id, 
                     Loid = Loid, 

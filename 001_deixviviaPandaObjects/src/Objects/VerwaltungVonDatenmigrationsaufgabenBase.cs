@@ -15,6 +15,7 @@ using System.Reflection;
 using System.Xml;
 using System.Data;
 using System.Data.Common;
+using Object = de.ixvivia.Charis.Objects.Abstract.Object;
 namespace de.ixvivia.Panda.Objects.Objects {
 	public abstract class VerwaltungVonDatenmigrationsaufgabenBase : Object {
 		

@@ -13,6 +13,7 @@ using System.Linq;
 using System.Reflection;
 using System.Xml;
 using DataObjects = de.ixvivia.Panda.Objects.DataObjects;
+using Object = de.ixvivia.Charis.Objects.Abstract.Object;
 
 namespace de.ixvivia.Panda.Objects.Objects;
 

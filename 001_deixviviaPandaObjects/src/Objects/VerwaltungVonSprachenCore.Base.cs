@@ -20,6 +20,7 @@ using de.ixvivia.Charis.Objects.Values;
 using de.ixvivia.Charis.Tools;
 using de.ixvivia.Charis.Conf.Tracing;
 using de.ixvivia.Charis.Objects.SqlHelper;
+using Object = de.ixvivia.Charis.Objects.Abstract.Object;
 
 namespace de.ixvivia.Panda.Objects.Objects;
 

@@ -139,11 +139,10 @@ namespace de.ixvivia.Panda.Objects.Objects
                 // If the current method cannot be determined, the duration is not logged, but
                 // quiet mode has already been stopped above.
                 var methodInfo = MethodInfo.GetCurrentMethod();
-                if (methodInfo == null) return;
                
                 var start = dauer;               
                 var message = ToString();                
-                Log.LogDuration(methodInfo, start, message);
+                if (methodInfo != null) Log.LogDuration(methodInfo, start, message);
             }
         }
         

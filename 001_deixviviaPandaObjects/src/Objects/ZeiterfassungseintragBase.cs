@@ -6,7 +6,6 @@ using System.Data.Common;
 using System.Linq;
 using de.ixvivia.Charis.Objects.Abstract.XmlExport;
 using de.ixvivia.Charis.Objects.Values.ValueMatrix;
-using de.ixvivia.Panda.Objects.StringConverter;
 using System.Globalization;
 using de.ixvivia.Charis.Objects.SqlHelper;
 using de.ixvivia.Charis.Tools;

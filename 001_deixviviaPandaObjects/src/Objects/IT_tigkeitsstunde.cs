@@ -1,0 +1,4 @@
+namespace de.ixvivia.Panda.Objects.Objects {
+    internal interface ITätigkeitsstunde {
+    }
+}

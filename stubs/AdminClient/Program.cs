@@ -1,0 +1,250 @@
+// Stand-in for the framework's admin client, the host program that loads the model and presses
+// its buttons. It opens the model database from the service's settings, creates or loads one
+// object, sets its properties, presses one action and prints the message and the values.
+//
+//   AdminClient [--user NAME] CLASS (new|own|ID) [PROPERTY=VALUE ...] [--select LIST=ID ...]
+//               [--do ACTION [PARAMETER=VALUE ...]]
+//   AdminClient [--user NAME] task TECHNICALNAME
+using System.Collections;
+using System.ComponentModel;
+using System.Globalization;
+using System.Reflection;
+using System.Text;
+using de.ixvivia.Charis.Interfaces;
+using de.ixvivia.Charis.Objects;
+using de.ixvivia.Charis.Objects.Objects;
+using Object = de.ixvivia.Charis.Objects.Abstract.Object;
+
+namespace de.ixvivia.Panda.AdminClient;
+
+public static class Program
+{
+    public static int Main(string[] args)
+    {
+        Encoding.RegisterProvider(CodePagesEncodingProvider.Instance);
+        RuntimeSettings.ApplyModelDatabaseSettings(Properties.Resources.modelDatabaseFile);
+        var rest = new List<string>(args);
+        if (rest.Count > 1 && rest[0] == "--user")
+        {
+            RuntimeSettings.UserName = rest[1];
+            rest.RemoveRange(0, 2);
+        }
+        if (rest.Count == 2 && rest[0] == "task")
+            return RunTask(rest[1]);
+        if (rest.Count < 2)
+        {
+            Console.Error.WriteLine("AdminClient [--user NAME] CLASS (new|own|ID) [PROPERTY=VALUE ...] [--select LIST=ID ...] [--do ACTION [PARAMETER=VALUE ...]]");
+            Console.Error.WriteLine("AdminClient [--user NAME] task TECHNICALNAME");
+            return 2;
+        }
+
+        var type = ModelType(rest[0]);
+        var form = rest[1] switch
+        {
+            "new" => Call<Object>(nameof(Object.NewObject), type),
+            "own" => Call<Object>(nameof(Object.OwnObject), type, (string?)null),
+            var id => Call<Object>(nameof(Object.ObjectById), type, (int?)int.Parse(id), null)
+        } ?? throw new ArgumentException($"{rest[0]} {rest[1]} not found");
+        var doAt = rest.IndexOf("--do");
+        var selectAt = rest.IndexOf("--select");
+        var admin = new Administration(form);
+        foreach (var assignment in rest.Skip(2).Take((selectAt >= 0 ? selectAt : doAt >= 0 ? doAt : rest.Count) - 2))
+            Set(form, assignment);
+        if (selectAt >= 0)
+            foreach (var selection in rest.Skip(selectAt + 1).TakeWhile(x => x != "--do"))
+                admin.Select(selection);
+        form.WriteToDatabase();
+
+        string? message = null;
+        if (doAt >= 0)
+        {
+            message = Press(form, admin, rest[doAt + 1], rest.Skip(doAt + 2).ToList());
+            form.WriteToDatabase();
+        }
+        Console.WriteLine($"Message: {message ?? "(none)"}");
+        Print(form);
+        return 0;
+    }
+
+    /// <summary>Presses the action: its parameter object is made, prepared by ACTION_PrepareParameter and filled from the command line.</summary>
+    private static string? Press(Object form, Administration admin, string action, List<string> values)
+    {
+        var method = form.GetType().GetMethods().Single(m => m.Name == action && m.GetParameters().FirstOrDefault()?.ParameterType == typeof(IObjectAdministration));
+        var arguments = new List<object?> { admin };
+        foreach (var parameter in method.GetParameters().Skip(1))
+        {
+            if (typeof(Object).IsAssignableFrom(parameter.ParameterType))
+            {
+                var parameterObject = Call<Object>(nameof(Object.NewObject), parameter.ParameterType)!;
+                if (form.GetType().GetMethod(action + "_PrepareParameter") is { } prepare && !(bool)prepare.Invoke(form, [admin, parameterObject])!)
+                    return $"{action}_PrepareParameter refused";
+                values.ForEach(value => Set(parameterObject, value));
+                parameterObject.WriteToDatabase();
+                arguments.Add(parameterObject);
+            }
+            else
+            {
+                var value = values.FirstOrDefault(x => x.StartsWith(parameter.Name + "=", StringComparison.OrdinalIgnoreCase))?.Split('=', 2)[1];
+                arguments.Add(Parse(value, parameter.ParameterType));
+            }
+        }
+        try
+        {
+            return method.Invoke(form, arguments.ToArray())?.ToString();
+        }
+        catch (TargetInvocationException e) when (e.InnerException != null)
+        {
+            return $"{e.InnerException.GetType().Name}: {e.InnerException.Message}";
+        }
+    }
+
+    /// <summary>Runs a data-migration task from its row and records its execution.</summary>
+    private static int RunTask(string technicalName)
+    {
+        var task = Call<IList>(nameof(Object.ObjectsByValue), typeof(DataMigrationTask), "TechnicalName", technicalName, null)!.Cast<DataMigrationTask>().FirstOrDefault()
+                   ?? throw new ArgumentException($"No DataMigrationTask {technicalName}");
+        var execution = Call<DataMigrationTaskExecution>(nameof(Object.NewObject), typeof(DataMigrationTaskExecution))!;
+        execution.DataMigrationTask = task;
+        execution.DataMigrationTaskRef = task;
+        execution.ExecutionStartedOn = DateTime.Now;
+        execution.WriteToDatabase();
+        var run = AppDomain.CurrentDomain.GetAssemblies().Select(a => a.GetType(task.ClassName!)).First(t => t != null)!;
+        ((IMigrationTask)Activator.CreateInstance(run)!).Run();
+        execution.ExecutionFinishedOn = DateTime.Now;
+        execution.WriteToDatabase();
+        Console.WriteLine($"{task.Name}: run from {execution.ExecutionStartedOn} to {execution.ExecutionFinishedOn}");
+        return 0;
+    }
+
+    internal static Type ModelType(string name) => typeof(Objects.Objects.Mitarbeiter).Assembly.GetTypes()
+        .Single(t => t.Name == name && typeof(Object).IsAssignableFrom(t));
+
+    private static T? Call<T>(string name, Type type, params object?[] arguments) => (T?)typeof(Object)
+        .GetMethods().Single(m => m.Name == name && m.IsGenericMethod && m.GetParameters().Length == arguments.Length)
+        .MakeGenericMethod(Object.ConcreteType(type)).Invoke(null, arguments);
+
+    /// <summary>PROPERTY=VALUE; a reference takes the Id of the object.</summary>
+    private static void Set(Object target, string assignment)
+    {
+        var (name, value) = (assignment.Split('=', 2)[0], assignment.Split('=', 2)[1]);
+        var property = target.GetType().GetProperty(name) ?? throw new ArgumentException($"{target.GetType().Name} has no {name}");
+        property.SetValue(target, Parse(value, property.PropertyType));
+    }
+
+    private static object? Parse(string? value, Type type)
+    {
+        if (string.IsNullOrEmpty(value)) return null;
+        type = Nullable.GetUnderlyingType(type) ?? type;
+        if (typeof(Object).IsAssignableFrom(type)) return Call<Object>(nameof(Object.ObjectById), type, (int?)int.Parse(value), null);
+        if (type == typeof(DateTime)) return DateTime.Parse(value, CultureInfo.InvariantCulture);
+        if (type == typeof(TimeSpan)) return TimeSpan.Parse(value, CultureInfo.InvariantCulture);
+        if (type == typeof(Guid)) return Guid.Parse(value);
+        return Convert.ChangeType(value, type, CultureInfo.InvariantCulture);
+    }
+
+    internal static void Print(Object obj)
+    {
+        Console.WriteLine($"{obj.GetType().Name} {obj.Id}: {obj}");
+        foreach (var property in obj.GetType().GetProperties().Where(p => p.GetIndexParameters().Length == 0 && !p.Name.StartsWith("v_") && p.Name is not ("DbTableName" or "EntityName")
+                     && p.DeclaringType != typeof(Object) && p.DeclaringType?.Assembly != typeof(Object).Assembly).OrderBy(p => p.Name))
+        {
+            string text;
+            try
+            {
+                text = property.GetValue(obj) switch
+                {
+                    null => "",
+                    string s => s,
+                    Object o => $"{o} (Id {o.Id})",
+                    DateTime d => d.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture),
+                    IEnumerable e => $"{e.Cast<object>().Count()} rows: " + string.Join("; ", e.Cast<object>().Take(10).Select(x => x is Object o ? $"{o.Id} {o}" : x)),
+                    IFormattable f => f.ToString(null, CultureInfo.InvariantCulture),
+                    var v => v.ToString() ?? ""
+                };
+            }
+            catch (Exception e)
+            {
+                text = $"! {(e.InnerException ?? e).Message}";
+            }
+            Console.WriteLine($"  {property.Name} = {text}");
+        }
+    }
+}
+
+/// <summary>The form of one object: Await runs at once, rows are added to and selected in the object's lists, Close saves.</summary>
+internal sealed class Administration(Object form) : IObjectAdministration
+{
+    private readonly Dictionary<string, Object?> selected = new();
+
+    public void Select(string selection)
+    {
+        var (list, id) = (selection.Split('=')[0], int.Parse(selection.Split('=')[1]));
+        selected[list] = Rows(list).FirstOrDefault(x => x.Id == id) ?? throw new ArgumentException($"{list} has no row {id}");
+    }
+
+    private List<Object> Rows(string attributeName) =>
+        ((IEnumerable?)form.GetType().GetProperty(attributeName)?.GetValue(form))?.Cast<Object>().ToList() ?? [];
+
+    public void Await(VoidBackgroundWorkerMethod method) => method(Worker());
+
+    public void Await(VoidBackgroundWorkerMethodWithParameter method, object parameter) => method(Worker(), parameter);
+
+    private static BackgroundWorker Worker()
+    {
+        var worker = new BackgroundWorker { WorkerReportsProgress = true };
+        worker.ProgressChanged += (_, e) => Console.WriteLine($"  {e.ProgressPercentage}% {e.UserState}");
+        return worker;
+    }
+
+    public Object? AddRow(string attributeName, bool putRowIntoEditMode = false)
+    {
+        var row = form.AddObjectFor(attributeName);
+        selected[attributeName] = row;
+        Console.WriteLine($"Row added to {attributeName}: {row?.GetType().Name} {row?.Id}");
+        return row;
+    }
+
+    public Object? SelectedRow(string attributeName) => selected.GetValueOrDefault(attributeName);
+
+    public void ActivateSelectedRow(string attributeName)
+    {
+        if (SelectedRow(attributeName) is { } row) ShowObject(row, attributeName);
+    }
+
+    public void DeleteSelectedRow(string attributeName)
+    {
+        SelectedRow(attributeName)?.DeleteInDatabase();
+        selected.Remove(attributeName);
+        form.Touch();
+    }
+
+    public void MoveUpSelectedRow(string attributeName) => Move(attributeName, -1);
+
+    public void MoveDownSelectedRow(string attributeName) => Move(attributeName, 1);
+
+    /// <summary>Swaps the sort key of the selected row with its neighbour's.</summary>
+    private void Move(string attributeName, int step)
+    {
+        var rows = Rows(attributeName);
+        var index = rows.FindIndex(x => Equals(x, SelectedRow(attributeName)));
+        if (index < 0 || index + step < 0 || index + step >= rows.Count) return;
+        for (var i = 0; i < rows.Count; i++) rows[i].SortKey = i;
+        (rows[index].SortKey, rows[index + step].SortKey) = (index + step, index);
+        rows.ForEach(x => x.WriteToDatabase());
+        form.Touch();
+    }
+
+    public object? GetObjectList(string attributeName) => Rows(attributeName);
+
+    public void ShowObject(Object obj, string formViewName, object? objectList = null, object? x = null)
+    {
+        Console.WriteLine($"Form {formViewName}:");
+        Program.Print(obj);
+    }
+
+    public void Close()
+    {
+        form.WriteToDatabase();
+        Console.WriteLine("Form closed.");
+    }
+}

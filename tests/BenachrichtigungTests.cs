@@ -1,0 +1,53 @@
+using de.ixvivia.Panda.Objects.Objects;
+using netDumbster.smtp;
+
+namespace de.ixvivia.Panda.Tests;
+
+public class BenachrichtigungTests : ModelTest
+{
+    private static Benachrichtigung Benachrichtigung(string betreff, bool freigegeben, DateTime? versendetAm = null)
+    {
+        var benachrichtigung = Objects.Objects.Benachrichtigung.NewObject();
+        benachrichtigung.EmpfängerEMailAdresse = "max@example.com";
+        benachrichtigung.Betreff = betreff;
+        benachrichtigung.Nachricht = "Hallo Max,\nein <b>Antrag</b> wurde gestellt.";
+        benachrichtigung.ZumVersandFreigegeben = freigegeben;
+        benachrichtigung.VersendetAm = versendetAm;
+        benachrichtigung.WriteToDatabase();
+        return benachrichtigung;
+    }
+
+    private static SimpleSmtpServer Postfach()
+    {
+        var server = SimpleSmtpServer.Start();
+        var postfach = EMailPostfach.NewObject();
+        postfach.Bezeichnung = "panda@example.com";
+        postfach.Servername = "localhost";
+        postfach.SmtpPortnummer = server.Configuration.Port;
+        postfach.WriteToDatabase();
+        var konfiguration = Charis.Objects.Abstract.Object.AssureObject<KonfigurationEMailVersand>()!;
+        konfiguration.EMailPostfachFürVersand = postfach;
+        konfiguration.WriteToDatabase();
+        return server;
+    }
+
+    [Fact]
+    public void AlleVersendenMailsReleasedNotificationsOnce()
+    {
+        using var server = Postfach();
+        var freigegeben = Benachrichtigung("Antrag gestellt", true);
+        var entwurf = Benachrichtigung("Entwurf", false);
+        var versendet = Benachrichtigung("Schon versendet", true, new DateTime(2025, 1, 2));
+
+        Objects.Objects.Benachrichtigung.AlleVersenden();
+        Objects.Objects.Benachrichtigung.AlleVersenden();
+
+        var mail = Assert.Single(server.ReceivedEmail);
+        Assert.Equal("Antrag gestellt", mail.Headers["Subject"]);
+        Assert.Equal("max@example.com", Assert.Single(mail.ToAddresses).Address);
+        Assert.Contains("ein <b>Antrag</b> wurde gestellt.", mail.MessageParts[0].BodyData);
+        Assert.NotNull(Objects.Objects.Benachrichtigung.ObjectById(freigegeben.Id)!.VersendetAm);
+        Assert.Null(Objects.Objects.Benachrichtigung.ObjectById(entwurf.Id)!.VersendetAm);
+        Assert.Equal(new DateTime(2025, 1, 2), Objects.Objects.Benachrichtigung.ObjectById(versendet.Id)!.VersendetAm);
+    }
+}
