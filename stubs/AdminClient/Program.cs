@@ -69,7 +69,9 @@ public static class Program
     /// <summary>Presses the action: its parameter object is made, prepared by ACTION_PrepareParameter and filled from the command line.</summary>
     private static string? Press(Object form, Administration admin, string action, List<string> values)
     {
-        var method = form.GetType().GetMethods().Single(m => m.Name == action && m.GetParameters().FirstOrDefault()?.ParameterType == typeof(IObjectAdministration));
+        // An action with overloads is its button's form, the one with the fewest parameters.
+        var method = form.GetType().GetMethods().Where(m => m.Name == action && m.GetParameters().FirstOrDefault()?.ParameterType == typeof(IObjectAdministration))
+            .OrderBy(m => m.GetParameters().Length).First();
         var arguments = new List<object?> { admin };
         foreach (var parameter in method.GetParameters().Skip(1))
         {
@@ -99,11 +101,12 @@ public static class Program
     }
 
     /// <summary>Runs a data-migration task from its row and records its execution.</summary>
-    private static int RunTask(string technicalName)
+    internal static int RunTask(string technicalName)
     {
-        var task = Call<IList>(nameof(Object.ObjectsByValue), typeof(DataMigrationTask), "TechnicalName", technicalName, null)!.Cast<DataMigrationTask>().FirstOrDefault()
+        // The task classes are the model's, which need not be loaded yet.
+        var task = Call<IList>(nameof(Object.ObjectsByValue), ModelType(nameof(DataMigrationTask)), "TechnicalName", technicalName, null)!.Cast<DataMigrationTask>().FirstOrDefault()
                    ?? throw new ArgumentException($"No DataMigrationTask {technicalName}");
-        var execution = Call<DataMigrationTaskExecution>(nameof(Object.NewObject), typeof(DataMigrationTaskExecution))!;
+        var execution = Call<DataMigrationTaskExecution>(nameof(Object.NewObject), ModelType(nameof(DataMigrationTaskExecution)))!;
         execution.DataMigrationTask = task;
         execution.DataMigrationTaskRef = task;
         execution.ExecutionStartedOn = DateTime.Now;
@@ -145,7 +148,7 @@ public static class Program
     internal static void Print(Object obj)
     {
         Console.WriteLine($"{obj.GetType().Name} {obj.Id}: {obj}");
-        foreach (var property in obj.GetType().GetProperties().Where(p => p.GetIndexParameters().Length == 0 && !p.Name.StartsWith("v_") && p.Name is not ("DbTableName" or "EntityName")
+        foreach (var property in obj.GetType().GetProperties().Where(p => p.CanRead && p.GetIndexParameters().Length == 0 && !p.Name.StartsWith("v_") && p.Name is not ("DbTableName" or "EntityName")
                      && p.DeclaringType != typeof(Object) && p.DeclaringType?.Assembly != typeof(Object).Assembly).OrderBy(p => p.Name))
         {
             string text;

@@ -209,6 +209,7 @@ order by
                 throw new Exception($"Der Antrag \"{Anzeige}\" ist unvollständig.");
 
             beantragen(null);
+            WriteToDatabase();
         }
 
         public override string Beantragen(IObjectAdministration admin)
@@ -248,6 +249,7 @@ order by
         public void Genehmigen()
         {
             genehmigen(null);
+            WriteToDatabase();
         }
 
         public override string Genehmigen(IObjectAdministration admin)
@@ -591,7 +593,7 @@ where
                 var schnittVon = andere.Von==null || von>=andere.Von ? von : andere.Von;
                 var schnittBis = andere.Bis==null || bis<=andere.Bis ? bis : andere.Bis;
 
-                result+=mitarbeiter.GetSollstunden(schnittVon.Value, schnittBis.Value-schnittVon.Value);
+                result+=mitarbeiter.GetSollstunden(schnittVon, schnittBis) ?? 0;
             }
 
             return result;
@@ -680,7 +682,7 @@ where
             // singular for exactly 1.
             Anzeige =
                 EffektiveArbeitstage<1 ?
-                    $"{EffektiveArbeitstage*24:#,##0.#} Stunden {Art}" :
+                    $"{AnzahlBetroffenerSollstunden:#,##0.#} Stunden {Art}" :
                 EffektiveArbeitstage==1 ?
                     $"{EffektiveArbeitstage:#,##0.#} Tag {Art}" :
                 $"{EffektiveArbeitstage:#,##0.#} Tage {Art}";

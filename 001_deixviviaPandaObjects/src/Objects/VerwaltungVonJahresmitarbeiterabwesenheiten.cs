@@ -63,6 +63,7 @@ public class VerwaltungVonJahresmitarbeiterabwesenheiten : VerwaltungVonJahresmi
             // Each summary refreshes without its own progress reporting, so only the outer loop
             // reports.
             entity?.Aktualisieren((BackgroundWorker)null);
+            entity?.WriteToDatabase();
         }
     }
 

@@ -70,7 +70,7 @@ namespace de.ixvivia.Panda.Objects.Objects
                 csv.WriteRecords(records);
             }
             
-            Process.Start(pfad);
+            Process.Start(new ProcessStartInfo(pfad) { UseShellExecute = true });
         }
 
         private static IEnumerable<Transport.Zeiterfassungseintrag> buildListFrom(IList<Zeiterfassungseintrag> einträge)

@@ -142,6 +142,14 @@ public static class Database
     {
         sql = Regex.Replace(sql, @"convert\s*\(\s*date\s*,", "date(", RegexOptions.IgnoreCase);
         sql = Regex.Replace(sql, @"datediff\s*\(\s*(\w+)\s*,", "datediff('$1',", RegexOptions.IgnoreCase);
+        // `update x set x.a=... from T x join ... where ...` and `delete x from T x ...` act on the rows the select finds.
+        var update = Regex.Match(sql, @"^\s*update\s+(\w+)\s+set\s+(.*?)\s+from\s+(\[?\w+\]?)\s+\1\b(.*)$", RegexOptions.IgnoreCase | RegexOptions.Singleline);
+        if (update.Success)
+            sql = $"update {update.Groups[3].Value} set {Regex.Replace(update.Groups[2].Value, $@"\b{update.Groups[1].Value}\.", "")} " +
+                  $"where rowid in (select {update.Groups[1].Value}.rowid from {update.Groups[3].Value} {update.Groups[1].Value}{update.Groups[4].Value})";
+        var delete = Regex.Match(sql, @"^\s*delete\s+(\w+)\s+from\s+(\[?\w+\]?)\s+\1\b(.*)$", RegexOptions.IgnoreCase | RegexOptions.Singleline);
+        if (delete.Success)
+            sql = $"delete from {delete.Groups[2].Value} where rowid in (select {delete.Groups[1].Value}.rowid from {delete.Groups[2].Value} {delete.Groups[1].Value}{delete.Groups[3].Value})";
         Match top;
         while ((top = Regex.Match(sql, @"select\s+top\s+\(?(\d+)\)?\s", RegexOptions.IgnoreCase)).Success)
         {

@@ -19,6 +19,7 @@ public abstract class Object
 {
     private readonly Dictionary<string, Value> values = new();
     private int quiet;
+    private int batch;
 
     protected Object()
     {
@@ -57,17 +58,19 @@ public abstract class Object
 
     public void StartQuietMode() => quiet++;
     public void StopQuietMode() => quiet--;
-    public void StartBatchMode() => StartQuietMode();
+    /// <summary>Batch mode bundles the changes: the handlers run, the views hear of it once at the end.</summary>
+    public void StartBatchMode() => batch++;
     public void StopBatchMode()
     {
-        StopQuietMode();
+        batch--;
         OnAmended();
     }
 
-    /// <summary>Called by a value that changed: outside quiet mode the owner's <c>NameChanged(previous, new)</c> runs.</summary>
+    /// <summary>Called by a value that changed: outside quiet mode what was derived is dropped and the owner's <c>NameChanged(previous, new)</c> runs.</summary>
     public void ValueChanged(string name, object? previous, object? value)
     {
         if (quiet > 0) return;
+        RefreshDynamicValues();
         var handler = GetType().GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)
             .FirstOrDefault(m => (m.Name == name + "Changed" || m.Name.EndsWith("." + name + "Changed")) && m.GetParameters().Length == 2);
         try
@@ -78,7 +81,7 @@ public abstract class Object
         {
             System.Runtime.ExceptionServices.ExceptionDispatchInfo.Throw(e.InnerException);
         }
-        OnAmended();
+        if (batch == 0) OnAmended();
     }
 
     public virtual void OnAmended() => Amended?.Invoke(this, EventArgs.Empty);
@@ -173,12 +176,13 @@ public abstract class Object
 
     internal static DbParameter Parameter(string name, object? value) => new SqliteParameter(name, value ?? DBNull.Value);
 
-    /// <summary>Writes the row: inserted when new, else updated; then the compositions and the subsequent tasks.</summary>
+    /// <summary>Writes the row: inserted when new, else updated; then the compositions and the subsequent tasks, whose changed values are written too.</summary>
     public void WriteToDatabase(bool forceInsert = false, bool forceCreate = false, bool admin = false)
     {
         UpdateObjectInDatabase();
         WriteSingleValueCompositions();
         ExecuteSubsequentTasks();
+        if (IsAmended()) UpdateObjectInDatabase();
     }
 
     /// <summary>Writes this object's own row now.</summary>
@@ -248,6 +252,8 @@ public abstract class Object
     public static T NewObject<T>() where T : Object
     {
         var result = Create<T>();
+        // The new object has its Id before InitializeNewObject, so compositions made there point to it.
+        result.UpdateObjectInDatabase();
         result.InitializeNewObject();
         result.UpdateObjectInDatabase();
         return result;
@@ -260,6 +266,7 @@ public abstract class Object
     {
         var result = Create<T>();
         if (result.values.TryGetValue(parentAttributeName, out var parent)) parent.AssignValueQuietly(this);
+        result.UpdateObjectInDatabase();
         result.InitializeNewObject();
         result.UpdateObjectInDatabase();
         return result;
@@ -413,12 +420,17 @@ public abstract class Object
         writer.WriteElement("SortKey", SortKey);
     }
 
-    /// <summary>Fills the named document template (a file Templates/&lt;name&gt;.html beside the program) with this object's values: {Name} stands for the property Name.</summary>
+    /// <summary>Fills the named document template (table DocumentTemplate) with this object's values: {Name} stands for the property Name, a list for its rows.</summary>
     protected string GenerateHtmlFile(string documentTemplateName)
     {
-        var template = System.IO.File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "Templates", documentTemplateName + ".html"));
-        var html = System.Text.RegularExpressions.Regex.Replace(template, @"\{(\w+)\}", m =>
-            System.Net.WebUtility.HtmlEncode(GetType().GetProperty(m.Groups[1].Value)?.GetValue(this) is { } v ? Convert.ToString(v, CultureInfo.CurrentCulture) : ""));
+        var template = Database.Query("select Content from DocumentTemplate where Name=@n", [Parameter("@n", documentTemplateName)]).Single()["Content"] as string;
+        var html = System.Text.RegularExpressions.Regex.Replace(template!, @"\{(\w+)\}", m => GetType().GetProperty(m.Groups[1].Value)?.GetValue(this) switch
+        {
+            null => "",
+            string text => System.Net.WebUtility.HtmlEncode(text),
+            System.Collections.IEnumerable rows => string.Join("<br>", rows.Cast<object>().Select(x => System.Net.WebUtility.HtmlEncode(x.ToString()))),
+            var v => System.Net.WebUtility.HtmlEncode(Convert.ToString(v, CultureInfo.CurrentCulture))
+        });
         var file = Path.Combine(Path.GetTempPath(), $"{documentTemplateName}_{Id}.html");
         System.IO.File.WriteAllText(file, html);
         return file;
