@@ -305,4 +305,18 @@ public class ZeiterfassungTests : ModelTest
         liste.AlleAnzeigen = true;
         Assert.Equal(51, liste.Zeiterfassungseinträge.Count);
     }
+
+    [Fact]
+    public void LeistungsnachweisErstellenLinksTheEntriesAndStoresItsPdf()
+    {
+        var erster = Eintrag(max, website, entwicklung, "2025-03-03 08:00", "2025-03-03 09:30");
+        Eintrag(max, website, entwicklung, "2025-03-04 08:00", "2025-03-04 10:00");
+
+        Assert.Null(website.LeistungsnachweisErstellen(Form(website)));
+
+        var nachweis = Assert.Single(Object.AllObjects<Leistungsnachweis>());
+        Assert.Equal((3.5m, "Leistungsnachweis für \"Website\""), (nachweis.GesamtdauerInStunden, nachweis.Titel));
+        Assert.Equal(nachweis.Id, Object.ObjectById<Zeiterfassungseintrag>(erster.Id)!.Leistungsnachweis.Id);
+        Assert.Equal("%PDF", System.Text.Encoding.ASCII.GetString(nachweis.Dokument.Content!, 0, 4));
+    }
 }

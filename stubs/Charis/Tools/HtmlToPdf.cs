@@ -1,7 +1,6 @@
 // Stand-in for the framework's HTML-to-PDF converter (a renderer, not rebuilt): it writes a
 // real PDF that holds the document's text, through PdfSharpCore.
 using PdfSharpCore.Drawing;
-using PdfSharpCore.Drawing.Layout;
 using PdfSharpCore.Pdf;
 
 namespace de.ixvivia.Charis.Tools.HtmlToPdf;
@@ -14,14 +13,15 @@ public static class HtmlToPdfConverter
         var text = HtmlToText.ConvertHtml(File.ReadAllText(htmlFilePath)) ?? "";
         var pdfFilePath = Path.ChangeExtension(htmlFilePath, ".pdf");
         using var document = new PdfDocument();
-        var font = new XFont("Arial", 10);
+        var font = new XFont("DejaVu Sans", 10);
         var lines = text.Split('\n');
         for (var first = 0; first < lines.Length || first == 0; first += 60)
         {
             var page = document.AddPage();
             using var graphics = XGraphics.FromPdfPage(page);
-            new XTextFormatter(graphics).DrawString(string.Join("\n", lines.Skip(first).Take(60)), font, XBrushes.Black,
-                new XRect(40, 40, page.Width - 80, page.Height - 80));
+            var y = 40.0;
+            foreach (var line in lines.Skip(first).Take(60))
+                graphics.DrawString(line.Trim(), font, XBrushes.Black, 40, y += 12);
         }
         document.Save(pdfFilePath);
         return pdfFilePath;

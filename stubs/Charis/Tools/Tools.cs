@@ -24,7 +24,7 @@ public static class HtmlToText
     public static string? ConvertHtml(string? html)
     {
         if (html == null) return null;
-        var text = Regex.Replace(html, @"<(br|/p|/div)\b[^>]*>", "\n", RegexOptions.IgnoreCase);
+        var text = Regex.Replace(html, @"<(br|/p|/div|/h\d|/li|/tr)\b[^>]*>", "\n", RegexOptions.IgnoreCase);
         text = Regex.Replace(text, @"<(script|style)\b.*?</\1>|<[^>]*>", "", RegexOptions.IgnoreCase | RegexOptions.Singleline);
         return WebUtility.HtmlDecode(text).Trim();
     }
