@@ -97,7 +97,7 @@ public class ArbeitszeitTests : ModelTest
     [Theory]
     [InlineData(new[] { 1, 2, 3, 4, 5 }, 40, 5, 30)]
     [InlineData(new[] { 1, 2, 3, 4 }, 32, 4, 24)]
-    public void ModellRechnetSollstundenAusDenZeitabschnitten(int[] wochentage, int woche, int arbeitstage, int urlaub)
+    public void ModelComputesTargetHoursFromTheTimeSlots(int[] wochentage, int woche, int arbeitstage, int urlaub)
     {
         var modell = Modell(Mitarbeiter("Max"), wochentage);
 
@@ -111,7 +111,7 @@ public class ArbeitszeitTests : ModelTest
     }
 
     [Fact]
-    public void VerkehrterZeitabschnittHatKeineDauer()
+    public void ReversedTimeSlotHasNoDuration()
     {
         var abschnitt = Object.NewObject<Zeitabschnitt>();
         abschnitt.Von = TimeSpan.FromHours(17);
@@ -122,7 +122,7 @@ public class ArbeitszeitTests : ModelTest
     }
 
     [Fact]
-    public void SollstundenZählenNurDieÜberschneidungAnArbeitstagenOhneFeiertag()
+    public void TargetHoursCountOnlyTheOverlapOnWorkingDaysWithoutHolidays()
     {
         var max = Max();
         Feiertag(Montag.AddDays(1));
@@ -137,7 +137,7 @@ public class ArbeitszeitTests : ModelTest
     }
 
     [Fact]
-    public void ArbeitstageAktualisierenLegtJedenTagMitSollIstUndAbweichungAn()
+    public void ArbeitstageAktualisierenCreatesEachDayWithTargetBookedAndDeviation()
     {
         var max = Max();
         Buchung(max, Montag.AddHours(8), 9);
@@ -165,7 +165,7 @@ public class ArbeitszeitTests : ModelTest
     }
 
     [Fact]
-    public void ArbeitstageAktualisierenInDerZukunftMeldetKeineArbeitstage()
+    public void ArbeitstageAktualisierenInTheFutureReportsNoWorkingDays()
     {
         var max = Max();
         max.ArbeitstageVon = DateTime.Today.AddDays(1);
@@ -176,7 +176,7 @@ public class ArbeitszeitTests : ModelTest
     }
 
     [Fact]
-    public void VerwaltungVonArbeitstageSelektiertErlaubteMitarbeiterUndAktualisiertIhreTage()
+    public void VerwaltungVonArbeitstageSelectsAllowedEmployeesAndUpdatesTheirDays()
     {
         var max = Max();
         var fremd = Mitarbeiter("Xaver", fremdorganisation: "ACME");
@@ -205,7 +205,7 @@ public class ArbeitszeitTests : ModelTest
     }
 
     [Fact]
-    public void MeineArbeitstageAktualisiertDieTageDesEigenenMitarbeiters()
+    public void MeineArbeitstageUpdatesTheDaysOfTheOwnEmployee()
     {
         var max = Max();
         var meine = Object.OwnObject<MeineArbeitstage>()!;

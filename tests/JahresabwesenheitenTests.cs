@@ -61,7 +61,7 @@ public class JahresabwesenheitenTests : ModelTest
     }
 
     [Fact]
-    public void AktualisierenBerechnetAnspruchGenehmigteUndRestlicheUrlaubstage()
+    public void AktualisierenComputesEntitlementApprovedAndRemainingLeaveDays()
     {
         var max = MaxMitUrlaub();
 
@@ -77,7 +77,7 @@ public class JahresabwesenheitenTests : ModelTest
     }
 
     [Fact]
-    public void ResturlaubDesVorjahresIstDerAngesammelteAnspruchMitAnpassungenMinusGenommenemUrlaub()
+    public void CarriedOverLeaveIsTheAccumulatedEntitlementWithAdjustmentsLessLeaveTaken()
     {
         var max = MaxMitUrlaub();
 
@@ -90,7 +90,7 @@ public class JahresabwesenheitenTests : ModelTest
     }
 
     [Fact]
-    public void OhneJahrBleibtDasKontoLeerUndOhneMitarbeiterÖffnetSichNichts()
+    public void WithoutYearTheAccountStaysEmptyAndWithoutEmployeeNothingOpens()
     {
         var max = MaxMitUrlaub();
 
@@ -105,7 +105,7 @@ public class JahresabwesenheitenTests : ModelTest
     }
 
     [Fact]
-    public void VerwaltungAktualisiertUndSpeichertDieKontenDerEigenenMitarbeiter()
+    public void VerwaltungUpdatesAndSavesTheAccountsOfOwnStaff()
     {
         var max = MaxMitUrlaub();
         ArbeitszeitTests.Mitarbeiter("Xaver", fremdorganisation: "ACME");
@@ -126,7 +126,7 @@ public class JahresabwesenheitenTests : ModelTest
     }
 
     [Fact]
-    public void FeiertageWerdenImJahrAngelegtGefiltertUndAmDatumErkannt()
+    public void HolidaysAreCreatedInTheYearFilteredAndRecognisedOnTheirDate()
     {
         var verwaltung = Object.NewObject<VerwaltungVonFeiertage>();
         verwaltung.Jahr = 2025;
@@ -153,7 +153,7 @@ public class JahresabwesenheitenTests : ModelTest
     }
 
     [Fact]
-    public void MigrationRechnetJedeAbwesenheitNeuUndVermerktDieAusführung()
+    public void MigrationRecomputesEveryAbsenceAndRecordsTheRun()
     {
         var max = ArbeitszeitTests.Max();
         var urlaub = ArbeitszeitTests.Urlaub(max, Montag, Montag.AddDays(4));

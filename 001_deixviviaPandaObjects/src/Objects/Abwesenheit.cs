@@ -682,7 +682,7 @@ where
             // singular for exactly 1.
             Anzeige =
                 EffektiveArbeitstage<1 ?
-                    $"{AnzahlBetroffenerSollstunden:#,##0.#} Stunden {Art}" :
+                    $"{EffektiveAnzahlSollstunden:#,##0.#} Stunden {Art}" :
                 EffektiveArbeitstage==1 ?
                     $"{EffektiveArbeitstage:#,##0.#} Tag {Art}" :
                 $"{EffektiveArbeitstage:#,##0.#} Tage {Art}";
