@@ -13,9 +13,6 @@ public static class Database
     /// <summary>The SQLite database file; set by RuntimeSettings.ApplyModelDatabaseSettings.</summary>
     public static string? File { get; set; }
 
-    /// <summary>The schema run on a new database: by default the .sql file named like the database, beside the program.</summary>
-    public static string? SchemaFile { get; set; }
-
     public static decimal? ExecuteScalarDecimal(string sql) => Scalar(sql) is { } v ? Convert.ToDecimal(v, CultureInfo.InvariantCulture) : null;
 
     public static int? ExecuteScalarInt(string sql) => Scalar(sql) is { } v ? Convert.ToInt32(v, CultureInfo.InvariantCulture) : null;
@@ -108,7 +105,8 @@ public static class Database
         connection.CreateFunction("datediff", (string unit, object? a, object? b) => DateDiff(unit, ToDateTime(a), ToDateTime(b)));
         if (isNew)
         {
-            var schema = SchemaFile ?? Path.Combine(AppContext.BaseDirectory, Path.GetFileNameWithoutExtension(file) + ".sql");
+            // The schema is the .sql file named like the database, beside the program.
+            var schema = Path.Combine(AppContext.BaseDirectory, Path.GetFileNameWithoutExtension(file) + ".sql");
             using var command = connection.CreateCommand();
             command.CommandText = System.IO.File.ReadAllText(schema);
             command.ExecuteNonQuery();

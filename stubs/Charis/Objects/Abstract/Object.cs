@@ -424,13 +424,13 @@ public abstract class Object
     protected string GenerateHtmlFile(string documentTemplateName)
     {
         var template = Database.Query("select Content from DocumentTemplate where Name=@n", [Parameter("@n", documentTemplateName)]).Single()["Content"] as string;
-        var html = System.Text.RegularExpressions.Regex.Replace(template!, @"\{(\w+)\}", m => GetType().GetProperty(m.Groups[1].Value)?.GetValue(this) switch
+        var html = System.Text.RegularExpressions.Regex.Replace(template!, @"\{(\w+)\}", m => (GetType().GetProperty(m.Groups[1].Value)?.GetValue(this) switch
         {
             null => "",
             string text => System.Net.WebUtility.HtmlEncode(text),
             System.Collections.IEnumerable rows => string.Join("<br>", rows.Cast<object>().Select(x => System.Net.WebUtility.HtmlEncode(x.ToString()))),
             var v => System.Net.WebUtility.HtmlEncode(Convert.ToString(v, CultureInfo.CurrentCulture))
-        });
+        }) ?? "");
         var file = Path.Combine(Path.GetTempPath(), $"{documentTemplateName}_{Id}.html");
         System.IO.File.WriteAllText(file, html);
         return file;
