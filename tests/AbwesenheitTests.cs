@@ -24,23 +24,7 @@ public class AbwesenheitTests : ModelTest
         urlaub.Typ = Abwesenheitsartstyp.Urlaub;
         urlaub.WriteToDatabase();
 
-        var modell = Arbeitszeitmodell.NewObject();
-        modell.Mitarbeiter = max;
-        modell.GültigVon = D("2025-01-01");
-        modell.WriteToDatabase();
-        foreach (var tag in modell.Wochentagssollarbeitsstunden.Where(x => x.Wochentag!.Index < 6))
-        {
-            foreach (var (von, bis) in new[] { (8, 12), (13, 17) })
-            {
-                var abschnitt = Zeitabschnitt.NewObject();
-                abschnitt.Wochentagssollarbeitsstunde = tag;
-                abschnitt.Von = TimeSpan.FromHours(von);
-                abschnitt.Bis = TimeSpan.FromHours(bis);
-                abschnitt.WriteToDatabase();
-            }
-            // Closing the day's form saves it with its new slots.
-            Wochentagssollarbeitsstunde.ObjectById(tag.Id)!.WriteToDatabase();
-        }
+        ArbeitszeitTests.Modell(max, 1, 2, 3, 4, 5);
     }
 
     private static DateTime D(string text) => DateTime.Parse(text, CultureInfo.InvariantCulture);
@@ -90,20 +74,6 @@ public class AbwesenheitTests : ModelTest
     private static IList<Benachrichtigung> Benachrichtigungen() => Model.AllObjects<Benachrichtigung>();
 
     private static void AlsBenutzer(string name) => RuntimeSettings.UserName = name;
-
-    private static SimpleSmtpServer Postfach()
-    {
-        var server = SimpleSmtpServer.Start();
-        var postfach = EMailPostfach.NewObject();
-        postfach.Bezeichnung = "panda@example.com";
-        postfach.Servername = "localhost";
-        postfach.SmtpPortnummer = server.Configuration.Port;
-        postfach.WriteToDatabase();
-        var konfiguration = Model.AssureObject<KonfigurationEMailVersand>()!;
-        konfiguration.EMailPostfachFürVersand = postfach;
-        konfiguration.WriteToDatabase();
-        return server;
-    }
 
     [Fact]
     public void BeantragenSetsStatusWritesHistoryAndNotifiesTheSupervisor()

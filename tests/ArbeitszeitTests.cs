@@ -4,7 +4,7 @@ using Object = de.ixvivia.Charis.Objects.Abstract.Object;
 
 namespace de.ixvivia.Panda.Tests;
 
-/// <summary>Working-time model (Arbeitszeitmodell, weekdays, time slots) and working days (Arbeitstag); its fixture helpers serve JahresabwesenheitenTests too.</summary>
+/// <summary>Working-time model (Arbeitszeitmodell, weekdays, time slots) and working days (Arbeitstag); its fixture helpers serve JahresabwesenheitenTests and AbwesenheitTests too.</summary>
 public class ArbeitszeitTests : ModelTest
 {
     private static readonly DateTime Montag = new(2025, 3, 3);
@@ -23,7 +23,7 @@ public class ArbeitszeitTests : ModelTest
     }
 
     /// <summary>As a user does it: a model from the employee's list, 08:00–12:00 and 13:00–17:00 on the given weekdays (1 = Monday), each form saved.</summary>
-    private static Arbeitszeitmodell Modell(Mitarbeiter mitarbeiter, params int[] wochentage)
+    internal static Arbeitszeitmodell Modell(Mitarbeiter mitarbeiter, params int[] wochentage)
     {
         var form = Form(mitarbeiter);
         Assert.Null(mitarbeiter.ArbeitszeitmodellInArbeitszeitmodelleAnlegen(form));

@@ -17,20 +17,6 @@ public class BenachrichtigungTests : ModelTest
         return benachrichtigung;
     }
 
-    private static SimpleSmtpServer Postfach()
-    {
-        var server = SimpleSmtpServer.Start();
-        var postfach = EMailPostfach.NewObject();
-        postfach.Bezeichnung = "panda@example.com";
-        postfach.Servername = "localhost";
-        postfach.SmtpPortnummer = server.Configuration.Port;
-        postfach.WriteToDatabase();
-        var konfiguration = Charis.Objects.Abstract.Object.AssureObject<KonfigurationEMailVersand>()!;
-        konfiguration.EMailPostfachFürVersand = postfach;
-        konfiguration.WriteToDatabase();
-        return server;
-    }
-
     [Fact]
     public void AlleVersendenMailsReleasedNotificationsOnce()
     {

@@ -1,5 +1,7 @@
 using de.ixvivia.Charis.Objects;
 using de.ixvivia.Panda.AdminClient;
+using de.ixvivia.Panda.Objects.Objects;
+using netDumbster.smtp;
 using Object = de.ixvivia.Charis.Objects.Abstract.Object;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -15,6 +17,21 @@ public abstract class ModelTest : IDisposable
     {
         RuntimeSettings.ApplyModelDatabaseSettings(Path.Combine(folder, "Panda.db"));
         RuntimeSettings.UserName = "max";
+    }
+
+    /// <summary>A fake SMTP server and the mailbox of the e-mail configuration that points at it.</summary>
+    internal static SimpleSmtpServer Postfach()
+    {
+        var server = SimpleSmtpServer.Start();
+        var postfach = EMailPostfach.NewObject();
+        postfach.Bezeichnung = "panda@example.com";
+        postfach.Servername = "localhost";
+        postfach.SmtpPortnummer = server.Configuration.Port;
+        postfach.WriteToDatabase();
+        var konfiguration = Object.AssureObject<KonfigurationEMailVersand>()!;
+        konfiguration.EMailPostfachFürVersand = postfach;
+        konfiguration.WriteToDatabase();
+        return server;
     }
 
     /// <summary>The admin client's form of the object.</summary>

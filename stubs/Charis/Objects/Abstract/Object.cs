@@ -86,11 +86,15 @@ public abstract class Object
 
     public virtual void OnAmended() => Amended?.Invoke(this, EventArgs.Empty);
 
+    /// <summary>The columns every row has besides its Id.</summary>
+    private Value[] SystemValues => [v_Loid, v_CreatedOn, v_UpdatedOn, v_SortKey];
+
     public virtual bool IsAmended() => v_Id.IsAmended() || v_Loid.IsAmended() || v_SortKey.IsAmended();
 
     public virtual void ReinitValues()
     {
-        foreach (var value in new Value[] { v_Id, v_Loid, v_CreatedOn, v_UpdatedOn, v_SortKey }) value.Reinit();
+        v_Id.Reinit();
+        foreach (var value in SystemValues) value.Reinit();
     }
 
     public virtual void ResetTransientValues() { }
@@ -135,21 +139,18 @@ public abstract class Object
 
     protected virtual void UpdateObjectFromPersistentValues(IDictionary<string, object?> value)
     {
-        foreach (var v in new Value[] { v_Id, v_Loid, v_CreatedOn, v_UpdatedOn, v_SortKey })
+        foreach (var v in SystemValues.Prepend(v_Id))
             if (value.ContainsKey(v.Name)) v.AssignValueQuietly(value[v.Name], v.Name);
     }
 
     protected virtual void AddUpdateAssignments(List<string> assignments)
     {
-        foreach (var name in new[] { "Loid", "CreatedOn", "UpdatedOn", "SortKey" }) AddUpdateAssignment(assignments, name);
+        foreach (var v in SystemValues) AddUpdateAssignment(assignments, v.Name);
     }
 
     protected virtual void AddUpdateCommandParameters(List<DbParameter> parameters)
     {
-        AddDbParameter(parameters, "Loid", Loid);
-        AddDbParameter(parameters, "CreatedOn", CreatedOn);
-        AddDbParameter(parameters, "UpdatedOn", UpdatedOn);
-        AddDbParameter(parameters, "SortKey", SortKey);
+        foreach (var v in SystemValues) AddDbParameter(parameters, v.Name, v.DbValue);
     }
 
     /// <summary>Assignments and parameters pair up by their position.</summary>
@@ -249,23 +250,19 @@ public abstract class Object
 
     #region creating
 
-    public static T NewObject<T>() where T : Object
-    {
-        var result = Create<T>();
-        // The new object has its Id before InitializeNewObject, so compositions made there point to it.
-        result.UpdateObjectInDatabase();
-        result.InitializeNewObject();
-        result.UpdateObjectInDatabase();
-        return result;
-    }
+    public static T NewObject<T>() where T : Object => Created<T>();
 
     public static T NewObjectWithAdmin<T>(de.ixvivia.Charis.Interfaces.IObjectAdministration admin) where T : Object => NewObject<T>();
 
     /// <summary>A new object whose reference <paramref name="parentAttributeName"/> points to this one.</summary>
-    public T NewComposition<T>(string parentAttributeName) where T : Object
+    public T NewComposition<T>(string parentAttributeName) where T : Object => Created<T>(parentAttributeName, this);
+
+    /// <summary>A new object, its reference <paramref name="referenceName"/> (if given) pointing to <paramref name="target"/>, written with its defaults.</summary>
+    private static T Created<T>(string? referenceName = null, object? target = null) where T : Object
     {
         var result = Create<T>();
-        if (result.values.TryGetValue(parentAttributeName, out var parent)) parent.AssignValueQuietly(this);
+        if (referenceName != null && result.values.TryGetValue(referenceName, out var reference)) reference.AssignValueQuietly(target);
+        // The new object has its Id before InitializeNewObject, so compositions made there point to it.
         result.UpdateObjectInDatabase();
         result.InitializeNewObject();
         result.UpdateObjectInDatabase();
@@ -341,13 +338,7 @@ public abstract class Object
         if (Columns(typeof(T), "AllColumnNames").Contains("[Owner]") != true) return AssureObject<T>();
         var user = userName == null ? CurrentUser() : ObjectByValue<User>("UserName", userName);
         if (user?.Id == null) return null;
-        var result = ObjectByValue<T>("Owner", user.Id);
-        if (result != null) return result;
-        result = Create<T>();
-        result.values["Owner"].AssignValueQuietly(user.Id);
-        result.InitializeNewObject();
-        result.UpdateObjectInDatabase();
-        return result;
+        return ObjectByValue<T>("Owner", user.Id) ?? Created<T>("Owner", user.Id);
     }
 
     /// <summary>The logged-in user: the one named by RuntimeSettings.UserName.</summary>
