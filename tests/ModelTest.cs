@@ -11,7 +11,7 @@ namespace de.ixvivia.Panda.Tests;
 /// <summary>Each test runs on a fresh database made from the shipped schema.</summary>
 public abstract class ModelTest : IDisposable
 {
-    private readonly string folder = Directory.CreateTempSubdirectory("panda").FullName;
+    protected readonly string folder = Directory.CreateTempSubdirectory("panda").FullName;
 
     protected ModelTest()
     {

@@ -5,11 +5,14 @@
 //   AdminClient [--user NAME] CLASS (new|own|ID) [PROPERTY=VALUE ...] [--select LIST=ID ...]
 //               [--do ACTION [PARAMETER=VALUE ...]]
 //   AdminClient [--user NAME] task TECHNICALNAME
+//   AdminClient [--user NAME] export CLASS (ID FILE.xml|FILE.csv)   import CLASS FILE   copy CLASS ID
 using System.Collections;
 using System.ComponentModel;
 using System.Globalization;
 using System.Reflection;
 using System.Text;
+using System.Xml;
+using CsvHelper;
 using de.ixvivia.Charis.Interfaces;
 using de.ixvivia.Charis.Objects;
 using de.ixvivia.Charis.Objects.Objects;
@@ -31,10 +34,19 @@ public static class Program
         }
         if (rest.Count == 2 && rest[0] == "task")
             return RunTask(rest[1]);
+        if (rest.Count >= 3 && rest[0] is "export" or "import" or "copy")
+        {
+            var modelType = ModelType(rest[1]);
+            if (rest[0] == "export" && rest.Count == 4) ExportXml(Call<Object>(nameof(Object.ObjectById), modelType, (int?)int.Parse(rest[2]), null)!, rest[3]);
+            else if (rest[0] == "export") ExportCsv(modelType, rest[2]);
+            else Print(rest[0] == "copy" ? Copy(Call<Object>(nameof(Object.ObjectById), modelType, (int?)int.Parse(rest[2]), null)!) : Import(modelType, rest[2]).Last());
+            return 0;
+        }
         if (rest.Count < 2)
         {
             Console.Error.WriteLine("AdminClient [--user NAME] CLASS (new|own|ID) [PROPERTY=VALUE ...] [--select LIST=ID ...] [--do ACTION [PARAMETER=VALUE ...]]");
             Console.Error.WriteLine("AdminClient [--user NAME] task TECHNICALNAME");
+            Console.Error.WriteLine("AdminClient [--user NAME] export CLASS (ID FILE.xml|FILE.csv) | import CLASS FILE | copy CLASS ID");
             return 2;
         }
 
@@ -119,6 +131,62 @@ public static class Program
         return 0;
     }
 
+    /// <summary>The object as an XML element named by its class, its values written by its WriteXml.</summary>
+    internal static void ExportXml(Object obj, string file)
+    {
+        using var writer = XmlWriter.Create(file, new XmlWriterSettings { Indent = true });
+        writer.WriteStartElement(obj.GetType().Name);
+        obj.WriteXml(writer);
+        writer.WriteEndElement();
+    }
+
+    /// <summary>All objects of the class as their transfer shapes (ToDataObject), one CSV row each.</summary>
+    internal static void ExportCsv(Type type, string file)
+    {
+        using var csv = new CsvWriter(new StreamWriter(file), CultureInfo.InvariantCulture);
+        csv.WriteRecords(Call<IList>(nameof(Object.AllObjects), type, (de.ixvivia.Charis.Conf.DatabaseSettings?)null)!.Cast<Object>()
+            .Select(x => x.GetType().GetMethod("ToDataObject", Type.EmptyTypes)!.Invoke(x, null)));
+    }
+
+    /// <summary>Reads an XML element (UpdateFromXml) or CSV rows (UpdateFromDataObject) into the object with the same Loid, or a new one, and writes it.</summary>
+    internal static List<Object> Import(Type type, string file)
+    {
+        var result = new List<Object>();
+        if (file.EndsWith(".csv", StringComparison.OrdinalIgnoreCase))
+        {
+            var update = Object.ConcreteType(type).GetMethods().Single(m => m.Name == "UpdateFromDataObject" && m.DeclaringType!.Assembly == type.Assembly);
+            using var csv = new CsvReader(new StreamReader(file), CultureInfo.InvariantCulture);
+            foreach (var row in csv.GetRecords(update.GetParameters()[0].ParameterType).ToList())
+            {
+                var obj = Target(type, (Guid?)row.GetType().GetProperty("Loid")!.GetValue(row));
+                update.Invoke(obj, [row]);
+                obj.WriteToDatabase();
+                result.Add(obj);
+            }
+            return result;
+        }
+        var document = new XmlDocument();
+        document.Load(file);
+        var loid = document.DocumentElement!.GetChildNodeValue("Loid");
+        var target = Target(type, string.IsNullOrEmpty(loid) ? null : Guid.Parse(loid));
+        target.UpdateFromXml(document.DocumentElement);
+        target.WriteToDatabase();
+        return [target];
+    }
+
+    private static Object Target(Type type, Guid? loid) =>
+        Call<Object>(nameof(Object.ObjectByLoid), type, loid, null) ?? Call<Object>(nameof(Object.NewObject), type)!;
+
+    /// <summary>A new object of the same class made a deep copy of the source by its DeepCopyFrom, and written.</summary>
+    internal static Object Copy(Object source)
+    {
+        var copy = Call<Object>(nameof(Object.NewObject), source.GetType())!;
+        copy.GetType().GetMethods().Where(m => m.Name == nameof(Object.DeepCopyFrom) && m.GetParameters()[0].ParameterType.IsInstanceOfType(source))
+            .OrderByDescending(m => m.GetParameters()[0].ParameterType == source.GetType()).First().Invoke(copy, [source, null]);
+        copy.WriteToDatabase();
+        return copy;
+    }
+
     internal static Type ModelType(string name) => typeof(Objects.Objects.Mitarbeiter).Assembly.GetTypes()
         .Single(t => t.Name == name && typeof(Object).IsAssignableFrom(t));
 
@@ -149,7 +217,7 @@ public static class Program
     {
         Console.WriteLine($"{obj.GetType().Name} {obj.Id}: {obj}");
         foreach (var property in obj.GetType().GetProperties().Where(p => p.CanRead && p.GetIndexParameters().Length == 0 && !p.Name.StartsWith("v_") && p.Name is not ("DbTableName" or "EntityName")
-                     && p.DeclaringType != typeof(Object) && p.DeclaringType?.Assembly != typeof(Object).Assembly).OrderBy(p => p.Name))
+                     && p.DeclaringType != typeof(Object)).OrderBy(p => p.Name))
         {
             string text;
             try

@@ -107,7 +107,7 @@ public abstract class Object
     protected virtual void RefreshDynamicValues() { }
     public virtual Object? AddObjectFor(string attributeName) => null;
 
-    public void DeepCopyFrom(Object? source, ProgressObserver? progressObserver = null)
+    public virtual void DeepCopyFrom(Object? source, ProgressObserver? progressObserver = null)
     {
         SortKey = source?.SortKey;
     }

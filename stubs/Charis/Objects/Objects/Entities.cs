@@ -4,6 +4,7 @@ using System.Data.Common;
 using System.Globalization;
 using System.Xml;
 using de.ixvivia.Charis.Objects.Values;
+using de.ixvivia.Charis.Tools;
 using Object = de.ixvivia.Charis.Objects.Abstract.Object;
 
 namespace de.ixvivia.Charis.Objects.Objects;
@@ -38,6 +39,28 @@ public abstract class FrameworkObject : Object
     {
         base.AddUpdateCommandParameters(parameters);
         foreach (var v in OwnValues) AddDbParameter(parameters, v.Name, v.DbValue);
+    }
+
+    public override void DeepCopyFrom(Object? source, ProgressObserver? progressObserver = null)
+    {
+        base.DeepCopyFrom(source, progressObserver);
+        foreach (var v in OwnValues) v.AssignValueQuietly((source as FrameworkObject)?.OwnValues.First(x => x.Name == v.Name).DbValue);
+    }
+
+    /// <summary>Texts, flags and points in time as elements; references by Id and contents stay out.</summary>
+    private IEnumerable<Value> XmlValues => OwnValues.Where(v => v is StringValue or BooleanValue or InstantValue);
+
+    public override void WriteXml(XmlWriter writer)
+    {
+        base.WriteXml(writer);
+        foreach (var v in XmlValues) writer.WriteElement(v.Name, Convert.ToString(v.DbValue, CultureInfo.InvariantCulture));
+    }
+
+    public override void UpdateFromXml(XmlNode node)
+    {
+        base.UpdateFromXml(node);
+        foreach (var v in XmlValues)
+            if (node[v.Name] is { } child) v.AssignValueQuietly(child.InnerText == "" ? null : child.InnerText);
     }
 
     /// <summary>Takes the values of the data object's properties of the same names.</summary>
