@@ -140,6 +140,8 @@ public static class Database
     {
         sql = Regex.Replace(sql, @"convert\s*\(\s*date\s*,", "date(", RegexOptions.IgnoreCase);
         sql = Regex.Replace(sql, @"datediff\s*\(\s*(\w+)\s*,", "datediff('$1',", RegexOptions.IgnoreCase);
+        // T-SQL reads `=1and` and `1order by` as a number and a word; SQLite needs a space between them (quoted text is left alone).
+        sql = Regex.Replace(sql, @"'(?:[^']|'')*'|(?<![\w.\[\]@$""])\d+(?:\.\d+)?(?=[A-Za-z_])", m => m.Value[0] == '\'' ? m.Value : m.Value + " ");
         // `update x set x.a=... from T x join ... where ...` and `delete x from T x ...` act on the rows the select finds.
         var update = Regex.Match(sql, @"^\s*update\s+(\w+)\s+set\s+(.*?)\s+from\s+(\[?\w+\]?)\s+\1\b(.*)$", RegexOptions.IgnoreCase | RegexOptions.Singleline);
         if (update.Success)
