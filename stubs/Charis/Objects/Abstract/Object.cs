@@ -411,7 +411,7 @@ public abstract class Object
         writer.WriteElement("SortKey", SortKey);
     }
 
-    /// <summary>Fills the named document template (table DocumentTemplate) with this object's values: {Name} stands for the property Name, a list for its rows.</summary>
+    /// <summary>Fills the named document template (table DocumentTemplate) with this object's values: {Name} stands for the property Name.</summary>
     protected string GenerateHtmlFile(string documentTemplateName)
     {
         var template = Database.Query("select Content from DocumentTemplate where Name=@n", [Parameter("@n", documentTemplateName)]).Single()["Content"] as string;
@@ -419,7 +419,6 @@ public abstract class Object
         {
             null => "",
             string text => System.Net.WebUtility.HtmlEncode(text),
-            System.Collections.IEnumerable rows => string.Join("<br>", rows.Cast<object>().Select(x => System.Net.WebUtility.HtmlEncode(x.ToString()))),
             var v => System.Net.WebUtility.HtmlEncode(Convert.ToString(v, CultureInfo.CurrentCulture))
         }) ?? "");
         var file = Path.Combine(Path.GetTempPath(), $"{documentTemplateName}_{Id}.html");
