@@ -1,5 +1,6 @@
 using de.ixvivia.Panda.Objects.Objects;
 using Object = de.ixvivia.Charis.Objects.Abstract.Object;
+using static de.ixvivia.Panda.Tests.ZeiterfassungTests;
 
 namespace de.ixvivia.Panda.Tests;
 
@@ -22,62 +23,13 @@ public class AktivitaetTests : ModelTest
         max = Mitarbeiter("Max");
         anna = Mitarbeiter("Anna");
         acme = Organisation("ACME GmbH", "ACME");
-        entwicklung = Tätigkeit("Entwicklung", true, true, 90);
-        beratung = Tätigkeit("Beratung", true, false, 60);
+        entwicklung = Tätigkeit("Entwicklung", true, 90);
+        beratung = Tätigkeit("Beratung", false, 60);
         website = Aktivität(acme, "Website", true);
     }
 
-    private static Mitarbeiter Mitarbeiter(string vorname)
-    {
-        var mitarbeiter = Object.NewObject<Mitarbeiter>();
-        mitarbeiter.Vorname = vorname;
-        mitarbeiter.WriteToDatabase();
-        return mitarbeiter;
-    }
-
-    private static Organisation Organisation(string name, string? kurzform = null)
-    {
-        var organisation = Object.NewObject<Organisation>();
-        organisation.Kurzform = kurzform;
-        organisation.Name = name;
-        organisation.WriteToDatabase();
-        return organisation;
-    }
-
-    private static Tätigkeit Tätigkeit(string bezeichnung, bool aktiv, bool fakturierbar, decimal? stundensatz = null)
-    {
-        var tätigkeit = Object.NewObject<Tätigkeit>();
-        tätigkeit.Bezeichnung = bezeichnung;
-        tätigkeit.Aktiv = aktiv;
-        tätigkeit.Fakturierbar = fakturierbar;
-        tätigkeit.StundensatzInEUR = stundensatz;
-        tätigkeit.WriteToDatabase();
-        return tätigkeit;
-    }
-
-    private static Aktivität Aktivität(Organisation organisation, string bezeichnung, bool fakturierbar, bool aktiv = true, bool abgeschlossen = false)
-    {
-        var aktivität = Object.NewObject<Aktivität>();
-        aktivität.Organisation = organisation;
-        aktivität.Bezeichnung = bezeichnung;
-        aktivität.Aktiv = aktiv;
-        aktivität.Abgeschlossen = abgeschlossen;
-        aktivität.Fakturierbar = fakturierbar;
-        aktivität.WriteToDatabase();
-        return aktivität;
-    }
-
-    private static Zeiterfassungseintrag Eintrag(Mitarbeiter mitarbeiter, Aktivität aktivität, Tätigkeit tätigkeit, string beginn, double stunden)
-    {
-        var eintrag = Object.NewObject<Zeiterfassungseintrag>();
-        eintrag.Mitarbeiter = mitarbeiter;
-        eintrag.Aktivität = aktivität;
-        eintrag.Tätigkeit = tätigkeit;
-        eintrag.Beginn = DateTime.Parse(beginn);
-        eintrag.Ende = eintrag.Beginn.Value.AddHours(stunden);
-        eintrag.WriteToDatabase();
-        return eintrag;
-    }
+    private static Zeiterfassungseintrag Eintrag(Mitarbeiter mitarbeiter, Aktivität aktivität, Tätigkeit tätigkeit, string beginn, double stunden) =>
+        ZeiterfassungTests.Eintrag(mitarbeiter, aktivität, tätigkeit, beginn, DateTime.Parse(beginn).AddHours(stunden).ToString("yyyy-MM-dd HH:mm"));
 
     private static Aktivitätskategorie Kategorie(params Tätigkeit[] tätigkeiten)
     {
@@ -198,7 +150,7 @@ public class AktivitaetTests : ModelTest
     public void KategorieReplacesTheAllowedTasksWithItsActiveOnes()
     {
         var projekt = Kategorie(beratung);
-        var entwicklungsprojekt = Kategorie(entwicklung, Tätigkeit("Alt", false, true));
+        var entwicklungsprojekt = Kategorie(entwicklung, Tätigkeit("Alt", true, null, false));
         website.Kategorie = projekt;
         website.WriteToDatabase();
 
@@ -241,8 +193,12 @@ public class AktivitaetTests : ModelTest
         var intern = Organisation("Intern");
         Aktivität(intern, "Verwaltung", false);
         Aktivität(acme, "Schulung", false);
-        Aktivität(acme, "Alt", true, false, true);
-        Aktivität(acme, "Ruhend", true, false);
+        var alt = Aktivität(acme, "Alt", true);
+        alt.Abgeschlossen = true;
+        alt.WriteToDatabase();
+        var ruhend = Aktivität(acme, "Ruhend", true);
+        ruhend.Aktiv = false;
+        ruhend.WriteToDatabase();
         var liste = Object.OwnObject<VerwaltungVonAktivitäten>()!;
 
         switch (filter)
@@ -280,7 +236,7 @@ public class AktivitaetTests : ModelTest
     [InlineData("AuchInaktive", "Alt Beratung Entwicklung")]
     public void VerwaltungVonTätigkeitenFiltersTheTasks(string filter, string erwartet)
     {
-        var kategorie = Kategorie(entwicklung, Tätigkeit("Alt", false, false));
+        var kategorie = Kategorie(entwicklung, Tätigkeit("Alt", false, null, false));
         var liste = Object.OwnObject<VerwaltungVonTätigkeiten>()!;
         (liste.Fakturierbar, liste.NichtFakturierbar) = (true, true);
 

@@ -26,7 +26,7 @@ public class ZeiterfassungTests : ModelTest
         website = Aktivität(acme, "Website", true, null, entwicklung);
     }
 
-    private static Mitarbeiter Mitarbeiter(string vorname)
+    internal static Mitarbeiter Mitarbeiter(string vorname)
     {
         var mitarbeiter = Object.NewObject<Mitarbeiter>();
         mitarbeiter.Vorname = vorname;
@@ -34,26 +34,28 @@ public class ZeiterfassungTests : ModelTest
         return mitarbeiter;
     }
 
-    private static Organisation Organisation(string name)
+    /// <summary>The short form first: the display name follows the name.</summary>
+    internal static Organisation Organisation(string name, string? kurzform = null)
     {
         var organisation = Object.NewObject<Organisation>();
+        organisation.Kurzform = kurzform;
         organisation.Name = name;
         organisation.WriteToDatabase();
         return organisation;
     }
 
-    private static Tätigkeit Tätigkeit(string bezeichnung, bool fakturierbar, decimal? stundensatz)
+    internal static Tätigkeit Tätigkeit(string bezeichnung, bool fakturierbar, decimal? stundensatz, bool aktiv = true)
     {
         var tätigkeit = Object.NewObject<Tätigkeit>();
         tätigkeit.Bezeichnung = bezeichnung;
-        tätigkeit.Aktiv = true;
+        tätigkeit.Aktiv = aktiv;
         tätigkeit.Fakturierbar = fakturierbar;
         tätigkeit.StundensatzInEUR = stundensatz;
         tätigkeit.WriteToDatabase();
         return tätigkeit;
     }
 
-    private static Aktivität Aktivität(Organisation organisation, string bezeichnung, bool fakturierbar, decimal? stundensatz, params Tätigkeit[] erlaubt)
+    internal static Aktivität Aktivität(Organisation organisation, string bezeichnung, bool fakturierbar, decimal? stundensatz = null, params Tätigkeit[] erlaubt)
     {
         var aktivität = Object.NewObject<Aktivität>();
         aktivität.Organisation = organisation;
@@ -73,7 +75,7 @@ public class ZeiterfassungTests : ModelTest
     }
 
     /// <summary>An entry as a user types it: target first, then begin and end.</summary>
-    private static Zeiterfassungseintrag Eintrag(Mitarbeiter mitarbeiter, Aktivität aktivität, Tätigkeit tätigkeit, string beginn, string ende, string details = "")
+    internal static Zeiterfassungseintrag Eintrag(Mitarbeiter mitarbeiter, Aktivität aktivität, Tätigkeit tätigkeit, string beginn, string ende, string details = "")
     {
         var eintrag = Object.NewObject<Zeiterfassungseintrag>();
         eintrag.Mitarbeiter = mitarbeiter;
