@@ -17,9 +17,7 @@ public class AktivitaetTests : ModelTest
     /// <summary>User max; employees Max and Anna; ACME's billable Website; billable Entwicklung at 90 EUR, not billable Beratung at 60 EUR.</summary>
     public AktivitaetTests()
     {
-        var user = Object.NewObject<User>();
-        user.UserName = "max";
-        user.WriteToDatabase();
+        Benutzer();
         max = Mitarbeiter("Max");
         anna = Mitarbeiter("Anna");
         acme = Organisation("ACME GmbH", "ACME");

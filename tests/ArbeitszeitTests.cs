@@ -211,9 +211,7 @@ public class ArbeitszeitTests : ModelTest
         var meine = Object.OwnObject<MeineArbeitstage>()!;
         Assert.Null(meine);
 
-        var user = Object.NewObject<User>();
-        user.UserName = "max";
-        user.WriteToDatabase();
+        var user = Benutzer();
         meine = Object.OwnObject<MeineArbeitstage>()!;
         meine.Von = Montag;
         meine.Bis = Montag.AddDays(6);

@@ -19,6 +19,15 @@ public abstract class ModelTest : IDisposable
         RuntimeSettings.UserName = "max";
     }
 
+    /// <summary>The row of the user the tests act as.</summary>
+    internal static User Benutzer()
+    {
+        var user = Object.NewObject<User>();
+        user.UserName = RuntimeSettings.UserName;
+        user.WriteToDatabase();
+        return user;
+    }
+
     /// <summary>A fake SMTP server and the mailbox of the e-mail configuration that points at it.</summary>
     internal static SimpleSmtpServer Postfach()
     {

@@ -9,10 +9,7 @@ public class VerwaltungTests : ModelTest
 {
     public VerwaltungTests()
     {
-        var user = Object.NewObject<User>();
-        user.UserName = "max";
-        user.FirstName = "Max";
-        user.WriteToDatabase();
+        Benutzer();
     }
 
     private static string Namen(IEnumerable<Abteilung> abteilungen) => string.Join(",", abteilungen.Select(x => x.Name));

@@ -14,9 +14,7 @@ public class ZeiterfassungTests : ModelTest
     /// <summary>User max linked to employee Max; ACME's billable Website with billable Entwicklung at 90 EUR.</summary>
     public ZeiterfassungTests()
     {
-        var user = Object.NewObject<User>();
-        user.UserName = "max";
-        user.WriteToDatabase();
+        Benutzer();
         max = Mitarbeiter("Max");
         var konfiguration = Object.OwnObject<BenutzerspezifischeKonfiguration>()!;
         konfiguration.Mitarbeiter = max;

@@ -37,9 +37,9 @@ public static class Program
         if (rest.Count >= 3 && rest[0] is "export" or "import" or "copy")
         {
             var modelType = ModelType(rest[1]);
-            if (rest[0] == "export" && rest.Count == 4) ExportXml(Call<Object>(nameof(Object.ObjectById), modelType, (int?)int.Parse(rest[2]), null)!, rest[3]);
+            if (rest[0] == "export" && rest.Count == 4) ExportXml(ById(modelType, rest[2])!, rest[3]);
             else if (rest[0] == "export") ExportCsv(modelType, rest[2]);
-            else Print(rest[0] == "copy" ? Copy(Call<Object>(nameof(Object.ObjectById), modelType, (int?)int.Parse(rest[2]), null)!) : Import(modelType, rest[2]).Last());
+            else Print(rest[0] == "copy" ? Copy(ById(modelType, rest[2])!) : Import(modelType, rest[2]).Last());
             return 0;
         }
         if (rest.Count < 2)
@@ -55,7 +55,7 @@ public static class Program
         {
             "new" => Call<Object>(nameof(Object.NewObject), type),
             "own" => Call<Object>(nameof(Object.OwnObject), type, (string?)null),
-            var id => Call<Object>(nameof(Object.ObjectById), type, (int?)int.Parse(id), null)
+            var id => ById(type, id)
         } ?? throw new ArgumentException($"{rest[0]} {rest[1]} not found");
         var doAt = rest.IndexOf("--do");
         var selectAt = rest.IndexOf("--select");
@@ -190,6 +190,8 @@ public static class Program
     internal static Type ModelType(string name) => typeof(Objects.Objects.Mitarbeiter).Assembly.GetTypes()
         .Single(t => t.Name == name && typeof(Object).IsAssignableFrom(t));
 
+    private static Object? ById(Type type, string id) => Call<Object>(nameof(Object.ObjectById), type, (int?)int.Parse(id), null);
+
     private static T? Call<T>(string name, Type type, params object?[] arguments) => (T?)typeof(Object)
         .GetMethods().Single(m => m.Name == name && m.IsGenericMethod && m.GetParameters().Length == arguments.Length)
         .MakeGenericMethod(Object.ConcreteType(type)).Invoke(null, arguments);
@@ -206,7 +208,7 @@ public static class Program
     {
         if (string.IsNullOrEmpty(value)) return null;
         type = Nullable.GetUnderlyingType(type) ?? type;
-        if (typeof(Object).IsAssignableFrom(type)) return Call<Object>(nameof(Object.ObjectById), type, (int?)int.Parse(value), null);
+        if (typeof(Object).IsAssignableFrom(type)) return ById(type, value);
         if (type == typeof(DateTime)) return DateTime.Parse(value, CultureInfo.InvariantCulture);
         if (type == typeof(TimeSpan)) return TimeSpan.Parse(value, CultureInfo.InvariantCulture);
         if (type == typeof(Guid)) return Guid.Parse(value);
