@@ -55,13 +55,16 @@ public class AbwesenheitTests : ModelTest
     }
 
     /// <summary>An absence saved as the form saves it: employee and type first, then the dates.</summary>
-    private Abwesenheit Abwesenheit(string von, string? bis = null, Abwesenheitsstatus? status = null, Mitarbeiter? mitarbeiter = null, bool mitArt = true)
+    private Abwesenheit Abwesenheit(string von, string? bis = null, Abwesenheitsstatus? status = null, Mitarbeiter? mitarbeiter = null, bool mitArt = true,
+        string? vonUhrzeit = null, string? bisUhrzeit = null)
     {
         var abwesenheit = Objects.Objects.Abwesenheit.NewObject();
         abwesenheit.Mitarbeiter = mitarbeiter ?? max;
         abwesenheit.Art = mitArt ? urlaub : null;
         abwesenheit.VonDatum = D(von);
+        abwesenheit.VonUhrzeit = vonUhrzeit == null ? null : TimeSpan.Parse(vonUhrzeit, CultureInfo.InvariantCulture);
         abwesenheit.BisDatum = bis == null ? null : D(bis);
+        abwesenheit.BisUhrzeit = bisUhrzeit == null ? null : TimeSpan.Parse(bisUhrzeit, CultureInfo.InvariantCulture);
         if (status != null) abwesenheit.Status = status;
         abwesenheit.WriteToDatabase();
         return abwesenheit;
@@ -294,17 +297,21 @@ public class AbwesenheitTests : ModelTest
         Assert.Equal(anzeige, gespeichert.Anzeige);
     }
 
-    [Fact]
-    public void SavingSubtractsTheHoursOfOtherApprovedAbsencesOnly()
+    /// <summary>An approved week inside the period, and an approved morning on its last day, before the end time.</summary>
+    [Theory]
+    [InlineData("2025-03-03", "2025-03-07", null, null, "2025-03-03", "2025-03-11", null, 56, 40, 16)]
+    [InlineData("2025-03-25", "2025-03-25", "08:00", "12:00", "2025-03-24", "2025-03-25", "15:00", 14, 4, 10)]
+    public void SavingSubtractsTheHoursOfOtherApprovedAbsencesOnly(string andereVon, string andereBis, string? andereVonUhrzeit, string? andereBisUhrzeit,
+        string von, string bis, string? bisUhrzeit, int betroffen, int andere, int effektiv)
     {
-        Abwesenheit("2025-03-03", "2025-03-07", AbwesenheitsstatusBase.Genehmigt);
+        Abwesenheit(andereVon, andereBis, AbwesenheitsstatusBase.Genehmigt, vonUhrzeit: andereVonUhrzeit, bisUhrzeit: andereBisUhrzeit);
         Abwesenheit("2025-03-10", "2025-03-11", AbwesenheitsstatusBase.Beantragt);
 
-        var abwesenheit = Gespeichert(Abwesenheit("2025-03-03", "2025-03-11"));
+        var abwesenheit = Gespeichert(Abwesenheit(von, bis, bisUhrzeit: bisUhrzeit));
 
-        Assert.Equal(56m, abwesenheit.AnzahlBetroffenerSollstunden);
-        Assert.Equal(40m, abwesenheit.AnzahlEffektiverSollstundenAndererAbwesenheiten);
-        Assert.Equal(16m, abwesenheit.EffektiveAnzahlSollstunden);
+        Assert.Equal((decimal)betroffen, abwesenheit.AnzahlBetroffenerSollstunden);
+        Assert.Equal((decimal)andere, abwesenheit.AnzahlEffektiverSollstundenAndererAbwesenheiten);
+        Assert.Equal((decimal)effektiv, abwesenheit.EffektiveAnzahlSollstunden);
     }
 
     [Fact]

@@ -577,8 +577,8 @@ where
     x.Id<>{Id}
 	and x.{Attributes.Abwesenheit.Mitarbeiter}={mitarbeiter.Id}
 	and aStatus.Id=2
-	and x.Von<'{bis.Value:yyyy-MM-dd}T00:00:00'
-	and x.Bis>'{von.Value:yyyy-MM-dd}T00:00:00'
+	and x.Von<'{bis.Value:yyyy-MM-dd}T{bis.Value:HH:mm:ss}'
+	and x.Bis>'{von.Value:yyyy-MM-dd}T{von.Value:HH:mm:ss}'
 	and (
 		aa.KeinSollstundenausgleich is null
 		or aa.KeinSollstundenausgleich=0

@@ -46,7 +46,7 @@ public static class NumberExtension
     public static string ToDisplayStringDe(this int count) => count == 1 ? "1 Eintrag" : $"{count.ToString("#,##0", CultureInfo.GetCultureInfo("de-DE"))} Einträge";
 
     public static string ToDisplayStringDe(this int count, int max, bool showAll) =>
-        showAll || count <= max ? count.ToDisplayStringDe() : $"{max.ToDisplayStringDe()} von {count.ToString("#,##0", CultureInfo.GetCultureInfo("de-DE"))}";
+        !showAll && count >= max ? $"Nur die ersten {max.ToDisplayStringDe()} werden angezeigt" : count.ToDisplayStringDe();
 
     public static int PercentageFrom(this int n, int total) => total == 0 ? 100 : n * 100 / total;
 }
