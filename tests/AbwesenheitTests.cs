@@ -278,16 +278,7 @@ public class AbwesenheitTests : ModelTest
             tag.Datum = D(feiertag);
             tag.WriteToDatabase();
         }
-        var abwesenheit = Objects.Objects.Abwesenheit.NewObject();
-        abwesenheit.Mitarbeiter = max;
-        abwesenheit.Art = urlaub;
-        abwesenheit.VonDatum = D(von);
-        abwesenheit.VonUhrzeit = vonUhrzeit == null ? null : TimeSpan.Parse(vonUhrzeit, CultureInfo.InvariantCulture);
-        abwesenheit.BisDatum = bis == null ? null : D(bis);
-        abwesenheit.BisUhrzeit = bisUhrzeit == null ? null : TimeSpan.Parse(bisUhrzeit, CultureInfo.InvariantCulture);
-        abwesenheit.WriteToDatabase();
-
-        var gespeichert = Gespeichert(abwesenheit);
+        var gespeichert = Gespeichert(Abwesenheit(von, bis, vonUhrzeit: vonUhrzeit, bisUhrzeit: bisUhrzeit));
         Assert.Equal((decimal?)kalendertage, gespeichert.AnzahlKalendertage);
         Assert.Equal((decimal?)feiertage, gespeichert.AnzahlFeiertage);
         Assert.Equal((decimal?)arbeitstage, gespeichert.AnzahlBetroffenerArbeitstage);
