@@ -9,20 +9,17 @@ namespace de.ixvivia.Panda.Objects.DataMigrationTasks {
 	/// </summary>
 	public class AbwesenheitenAktualisieren: IMigrationTask {
 		public void Run() {
-			try {
-				// A null result ends the step without doing anything.
-				var abwesenheiten = AbwesenheitBase.AllObjects();
-				if (abwesenheiten == null)
-					return;
+			// A null result ends the step without doing anything.
+			var abwesenheiten = AbwesenheitBase.AllObjects();
+			if (abwesenheiten == null)
+				return;
 
-				// Each absence is updated before being written, so the recalculated values are the
-				// ones saved.
-				foreach (var abwesenheit in abwesenheiten) {
-					abwesenheit.Update();
-					abwesenheit.WriteToDatabase();
-				}
+			// Each absence is updated before being written, so the recalculated values are the
+			// ones saved.
+			foreach (var abwesenheit in abwesenheiten) {
+				abwesenheit.Update();
+				abwesenheit.WriteToDatabase();
 			}
-			catch (Exception) { }
 		}
 	}
 }
