@@ -74,7 +74,7 @@ namespace de.ixvivia.Panda.Objects
                     continue;
                 }
 
-                String? letzteÄnderungString = zeilenSpalten[indexSpalteLetzteÄnderung];
+                String? letzteÄnderungString = indexSpalteLetzteÄnderung < zeilenSpalten.Length ? zeilenSpalten[indexSpalteLetzteÄnderung] : null;
                 // A missing or unparsable timestamp drops the row and any follow-up lines, just
                 // like an old row does.
                 if (String.IsNullOrEmpty(letzteÄnderungString))
