@@ -165,7 +165,7 @@ $@"<html>
             // Also removes whitespace around leading and trailing <br> or <br/> tags, in any
             // letter case.
             value = Regex.Replace(value, @"^(\s*(<br/?>)+\s*)+", String.Empty, RegexOptions.IgnoreCase);
-            value = Regex.Replace(value, @"(\s*(<br/?>)+\s*)+$", String.Empty, RegexOptions.IgnoreCase);
+            value = Regex.Replace(value, @"(\s*<br/?>)+\s*$", String.Empty, RegexOptions.IgnoreCase);
             return value;
         }
 
