@@ -227,11 +227,12 @@ namespace de.ixvivia.Panda.Objects.Objects
         }
 
         /// <summary>
-        /// Sums all loaded entries. Null durations count as zero, and a null list gives null.
+        /// Sums loaded entries not yet linked to a service record. Null durations count as zero,
+        /// and a null list gives null.
         /// </summary>
         public override decimal? GetNichtFakturierteStunden()
         {
-            return Zeiterfassungseinträge?.Sum(x => x.DauerInStunden ?? 0);
+            return Zeiterfassungseinträge?.Where(x => x.Leistungsnachweis == null).Sum(x => x.DauerInStunden ?? 0);
         }
 
         /// <summary>
@@ -411,23 +412,24 @@ namespace de.ixvivia.Panda.Objects.Objects
         }
 
         /// <summary>
-        /// Does nothing when there are no entries. It aborts before writing anything if any entry
-        /// lacks a start, an end or a duration.
+        /// Takes the entries not yet in a service record and does nothing when there are none. It
+        /// aborts before writing anything if any of them lacks a start, an end or a duration.
         /// </summary>
         private void leistungsnachweisErstellen(BackgroundWorker worker)
         {
-            if (Zeiterfassungseinträge == null || !Zeiterfassungseinträge.Any())
+            var zeiterfassungseinträge = Zeiterfassungseinträge?.Where(x => x.Leistungsnachweis == null).ToList();
+            if (zeiterfassungseinträge == null || !zeiterfassungseinträge.Any())
             {
                 return;
             }
 
-            if (Zeiterfassungseinträge.Any(zeiterfassungseintrag =>
+            if (zeiterfassungseinträge.Any(zeiterfassungseintrag =>
                 (zeiterfassungseintrag.Beginn == null || zeiterfassungseintrag.Ende == null || (zeiterfassungseintrag.DauerInStunden == null))))
             {
                 throw new Exception("Mindestens ein Zeiterfassungseintrag ist unvollständig.");
             }
 
-            int menge = Zeiterfassungseinträge.Count;
+            int menge = zeiterfassungseinträge.Count;
             int n = 0;
 
             // The service record is saved first so that the entries can reference it.
@@ -435,7 +437,7 @@ namespace de.ixvivia.Panda.Objects.Objects
             leistungsnachweis.Aktivität = this;
             leistungsnachweis.WriteToDatabase();
 
-            foreach (var zeiterfassungseintrag in Zeiterfassungseinträge)
+            foreach (var zeiterfassungseintrag in zeiterfassungseinträge)
             {
                 // Progress is reported before each entry; n counts the entries already processed.
                 worker.ReportProgress(n++.PercentageFrom(menge), $"{zeiterfassungseintrag.Beginn:F}");
