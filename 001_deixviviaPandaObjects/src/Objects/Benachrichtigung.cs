@@ -30,10 +30,17 @@ namespace de.ixvivia.Panda.Objects.Objects {
          if (benachrichtigungen == null) return;
 
          // Notifications are sent in creation order. If one throws, for example because it has no
-         // recipient, the later ones are not sent.
+         // recipient, it is skipped and the later ones are still sent; the first error is thrown
+         // afterwards.
+         Exception? fehler = null;
          foreach (var benachrichtigung in benachrichtigungen) {
-            benachrichtigung.versenden();
+            try {
+               benachrichtigung.versenden();
+            } catch (Exception ex) {
+               fehler ??= ex;
+            }
          }
+         if (fehler != null) throw fehler;
       }
 
       private static IList<Benachrichtigung> getListOfToBeSent() {
