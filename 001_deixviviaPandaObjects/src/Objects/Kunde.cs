@@ -26,9 +26,9 @@ namespace de.ixvivia.Panda.Objects.Objects
 
         public override bool? GetNameBearbeitbar()
         {
-            // Only null counts; an empty or whitespace Debitor still blocks editing the name,
-            // while updateAnzeige treats it as absent.
-            return Debitor == null;
+            // An empty or whitespace Debitor counts as absent, as in updateAnzeige,
+            // so only a real Debitor blocks editing the name.
+            return string.IsNullOrWhiteSpace(Debitor);
         }
 
         private void updateAnzeige()
