@@ -70,7 +70,7 @@ namespace de.ixvivia.Panda.Objects.Objects
                                        + $"from" + Environment.NewLine
                                        + $"    {DatabaseTables.Zeiterfassungseintrag} x" + Environment.NewLine
                                        + $"where" + Environment.NewLine
-                                       + $"    x.{Attributes.Zeiterfassungseintrag.Aktivität}={Aktivität.Id}" + Environment.NewLine
+                                       + $"    x.{Attributes.Zeiterfassungseintrag.Leistungsnachweis}={Id}" + Environment.NewLine
                                        + $"order by" + Environment.NewLine
                                        + $"    x.{Attributes.Zeiterfassungseintrag.Beginn}," + Environment.NewLine
                                        + $"    x.{Attributes.Zeiterfassungseintrag.Mitarbeiter}";
