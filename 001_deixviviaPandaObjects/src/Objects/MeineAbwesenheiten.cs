@@ -74,11 +74,12 @@ namespace de.ixvivia.Panda.Objects.Objects
         {
             // Runs the bulk request in the background; Await returns before the touches, so both
             // views reload after all requests are made.
+            message = null;
             admin.Await(alleBeantragen);
             de.ixvivia.Charis.Objects.Abstract.Object.OwnObject<MeineAbwesenheiten>()?.Touch();
             de.ixvivia.Charis.Objects.Abstract.Object.OwnObject<VerwaltungVonAbwesenheiten>()?.Touch();
-            // Holds the message of the last failed run, or null if none failed yet; it is not
-            // reset before a new run.
+            // Holds the message of this run if it failed, or null if it succeeded; it is
+            // reset before each run.
             return message;
         }
 
