@@ -38,6 +38,7 @@ namespace de.ixvivia.Panda.Objects.Objects
         /// </summary>
         public override string AlleGenehmigen(IObjectAdministration admin)
         {
+            message = null;
             admin.Await(alleGenehmigen);
             de.ixvivia.Charis.Objects.Abstract.Object.OwnObject<MeineAufgaben>()?.Touch();
             de.ixvivia.Charis.Objects.Abstract.Object.OwnObject<MeineAbwesenheiten>()?.Touch();
