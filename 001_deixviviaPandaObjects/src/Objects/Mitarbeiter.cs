@@ -199,6 +199,7 @@ public class Mitarbeiter : MitarbeiterBase, IMitarbeiter
                 1=1
                 {getEingetretenCondition(kalenderjahr)}
                 {getAusgetretenCondition(kalenderjahr)}
+                {getAuchFremdBedingung(false)}
             order by
                 x.{Attributes.Mitarbeiter.Anzeige} asc
             """;
@@ -458,10 +459,12 @@ public class Mitarbeiter : MitarbeiterBase, IMitarbeiter
 
     private void arbeitstageAktualisieren(BackgroundWorker? worker)
     {
+        var tageMitArbeitszeiten = getTageMitArbeitszeiten();
+        if (tageMitArbeitszeiten == null)
+            return;
         // Existing records in the range are deleted first, so rerunning the update for the same
         // range does not create duplicate days.
         Arbeitstag.Löschen(Id, arbeitstageAktualisierenVon, arbeitstageAktualisierenBis);
-        var tageMitArbeitszeiten = getTageMitArbeitszeiten();
 
         // Without an explicit start, generation begins at the earliest booked day or work-time
         // model start, but never before 2025-01-01.
