@@ -28,6 +28,7 @@ namespace de.ixvivia.Panda.Objects.Objects
         {
             // Approval runs in the background; the views are touched afterwards so they reload the
             // changed statuses.
+            message = null;
             admin.Await(alleGenehmigen);
             Abwesenheit.OwnObject<MeineAbwesenheiten>()?.Touch();
             Abwesenheit.OwnObject<VerwaltungVonAbwesenheiten>()?.Touch();
