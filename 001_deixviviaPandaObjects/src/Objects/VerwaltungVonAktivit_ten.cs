@@ -67,10 +67,10 @@ public class VerwaltungVonAktivitäten : VerwaltungVonAktivitätenBase, IVerwalt
         => ObjectsUsingSql<Aktivität>(
             $"select x.* from {Entities.Aktivität} x left outer join {Entities.Organisation} o " +
             $"on o.Id=x.{Attributes.Aktivität.Organisation} where 1=1 " +
-            $"{getFakturierbarBedingung()}" +
-            $"{getSuchbegriffBedingung()}" +
-            $"{getOrganisationBedingung()}" +
-            $"{getAuchAbgeschlossenBedingung()}" +
+            $"{getFakturierbarBedingung()} " +
+            $"{getSuchbegriffBedingung()} " +
+            $"{getOrganisationBedingung()} " +
+            $"{getAuchAbgeschlossenBedingung()} " +
             $"order by o.{Attributes.Organisation.Anzeige}, x.{Attributes.Aktivität.Bezeichnung}");
 
     /// <summary>
