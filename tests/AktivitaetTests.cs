@@ -92,6 +92,20 @@ public class AktivitaetTests : ModelTest
     }
 
     [Fact]
+    public void ASecondLeistungsnachweisTakesOnlyTheEntriesNotYetInOne()
+    {
+        Eintrag(max, website, entwicklung, "2025-03-05 08:00", 2);
+        website.LeistungsnachweisErstellen(Form(website));
+        Eintrag(anna, website, entwicklung, "2025-03-06 08:00", 1);
+        Assert.Equal(1m, Gespeichert(website).NichtFakturierteStunden);
+
+        Assert.Null(Gespeichert(website).LeistungsnachweisErstellen(Form(Gespeichert(website))));
+
+        Assert.Equal("1 2", string.Join(" ", Object.AllObjects<Leistungsnachweis>().Select(x => $"{x.GesamtdauerInStunden:0.#}").Order()));
+        Assert.Equal(0m, Gespeichert(website).NichtFakturierteStunden);
+    }
+
+    [Fact]
     public void DeletingALeistungsnachweisUnlinksAndRecoloursItsEntries()
     {
         var eintrag = Eintrag(max, website, entwicklung, "2025-03-05 08:00", 2);

@@ -36,4 +36,31 @@ public class BenachrichtigungTests : ModelTest
         Assert.Null(Objects.Objects.Benachrichtigung.ObjectById(entwurf.Id)!.VersendetAm);
         Assert.Equal(new DateTime(2025, 1, 2), Objects.Objects.Benachrichtigung.ObjectById(versendet.Id)!.VersendetAm);
     }
+
+    [Fact]
+    public void AlleVersendenSendsTheOthersPastOneWithoutRecipientAndThenReportsIt()
+    {
+        using var server = Postfach();
+        var ohneEmpfänger = Benachrichtigung("Ohne Empfänger", true);
+        ohneEmpfänger.EmpfängerEMailAdresse = null;
+        ohneEmpfänger.WriteToDatabase();
+        Benachrichtigung("Antrag gestellt", true);
+
+        Assert.Equal("EmpfängerEMailAdresse fehlt", Assert.Throws<Exception>(Objects.Objects.Benachrichtigung.AlleVersenden).Message);
+
+        Assert.Equal("Antrag gestellt", Assert.Single(server.ReceivedEmail).Headers["Subject"]);
+    }
+
+    [Fact]
+    public void AlleVersendenMailsAMessageWithManyLineBreaksInTheMiddle()
+    {
+        using var server = Postfach();
+        var benachrichtigung = Benachrichtigung("Antrag gestellt", true);
+        benachrichtigung.Nachricht = "Hallo Max," + new string('\n', 40) + "Gruß";
+        benachrichtigung.WriteToDatabase();
+
+        Assert.True(Task.Run(Objects.Objects.Benachrichtigung.AlleVersenden).Wait(TimeSpan.FromSeconds(10)));
+
+        Assert.Single(server.ReceivedEmail);
+    }
 }
