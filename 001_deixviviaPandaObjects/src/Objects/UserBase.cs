@@ -237,7 +237,7 @@ public abstract class UserBase
   ///<summary>Creates a data object from this database object.</summary>
   public DataUser ToDataObject()
   {
-    DataUser dataUser1 = new DataUser()
+    DataUser dataObject = new DataUser()
     {
       Id = Id,
       Loid = Loid,
@@ -253,22 +253,9 @@ public abstract class UserBase
       PasswordHash = PasswordHash,
       PasswordSalt = PasswordSalt
     };
-    DataUser dataUser2 = dataUser1;
     // A null list gives a null Privileges value, not an empty one; privileges without a Loid are
     // left out, so three privileges where one lacks a Loid yield two Guids.
-    IList<UserPrivilege> source1 = Privileges;
-    List<Guid> guidList;
-    if (source1 == null)
-    {
-      guidList = null;
-    }
-    else
-    {
-      IEnumerable<UserPrivilege> source2 = source1.Where(x => x.Loid.HasValue);
-      guidList = source2 != null ? source2.Select(x => x.Loid.Value).ToList() : null;
-    }
-    dataUser2.Privileges = guidList;
-    DataUser dataObject = dataUser1;
+    dataObject.Privileges = Privileges?.Where(x => x.Loid.HasValue).Select(x => x.Loid.Value).ToList();
     dataObject.Hidden = Hidden;
     // Null when no language is set or the language has no Loid.
     dataObject.Language = Language?.Loid;
