@@ -232,7 +232,15 @@ namespace de.ixvivia.Panda.Objects.Objects
         /// </summary>
         public override decimal? GetNichtFakturierteStunden()
         {
-            return Zeiterfassungseinträge?.Where(x => x.Leistungsnachweis == null).Sum(x => x.DauerInStunden ?? 0);
+            return getNichtFakturierteZeiterfassungseinträge()?.Sum(x => x.DauerInStunden ?? 0);
+        }
+
+        /// <summary>
+        /// The loaded entries not yet linked to a service record; a null list gives null.
+        /// </summary>
+        private List<Zeiterfassungseintrag>? getNichtFakturierteZeiterfassungseinträge()
+        {
+            return Zeiterfassungseinträge?.Where(x => x.Leistungsnachweis == null).ToList();
         }
 
         /// <summary>
@@ -417,7 +425,7 @@ namespace de.ixvivia.Panda.Objects.Objects
         /// </summary>
         private void leistungsnachweisErstellen(BackgroundWorker worker)
         {
-            var zeiterfassungseinträge = Zeiterfassungseinträge?.Where(x => x.Leistungsnachweis == null).ToList();
+            var zeiterfassungseinträge = getNichtFakturierteZeiterfassungseinträge();
             if (zeiterfassungseinträge == null || !zeiterfassungseinträge.Any())
             {
                 return;
