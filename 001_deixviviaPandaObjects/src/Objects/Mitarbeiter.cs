@@ -486,7 +486,7 @@ public class Mitarbeiter : MitarbeiterBase, IMitarbeiter
 
             // Bookings are matched by exact DateTime, so this relies on the loop dates being
             // midnight values like the dates built from year, month and day.
-            var tagMitArbeitszeit = tageMitArbeitszeiten?.FirstOrDefault(x => x.Datum == datum);
+            var tagMitArbeitszeit = tageMitArbeitszeiten.FirstOrDefault(x => x.Datum == datum);
 
             var arbeitstag = NewComposition<Arbeitstag>(Attributes.Arbeitstag.Mitarbeiter);
             arbeitstag.Datum = datum;
