@@ -99,7 +99,8 @@ public class AktivitaetTests : ModelTest
         Eintrag(anna, website, entwicklung, "2025-03-06 08:00", 1);
         Assert.Equal(1m, Gespeichert(website).NichtFakturierteStunden);
 
-        Assert.Null(Gespeichert(website).LeistungsnachweisErstellen(Form(Gespeichert(website))));
+        var geladen = Gespeichert(website);
+        Assert.Null(geladen.LeistungsnachweisErstellen(Form(geladen)));
 
         Assert.Equal("1 2", string.Join(" ", Object.AllObjects<Leistungsnachweis>().Select(x => $"{x.GesamtdauerInStunden:0.#}").Order()));
         Assert.Equal(0m, Gespeichert(website).NichtFakturierteStunden);
